@@ -13,13 +13,9 @@ using ZedGraph;
 using SCOPE_namespace;
 using System.Drawing;
 using System.Xml;
-using GeneralCommonTypes;
 
-using Library_Needs;
 using System.Collections.Generic;
 
-using BeamControlStrehlMap;
-using static BeamControlStrehlMap.StrehlMap_Form_old;
 
 
 namespace BeamControlScalingLaw
@@ -201,16 +197,12 @@ namespace BeamControlScalingLaw
             return strehl;
         }
 
-        /// <summary>
-        /// CalcResults runs before strehlType and useWFSError are assigned, so as ordered here
-        /// those two settings reach a only on the next call.
-        /// </summary>
         private void Calc_Results()
         {
-            a.CalcResults();
             // Index 0 in the combo box maps to type 1, matching the numbering in CalculateStrehl.
             a.strehlType = comboBoxStrehlCalculationType.SelectedIndex + 1;
             a.useWFSError = cbUseWFSError.Checked;
+            a.CalcResults();
         }
         /// <summary>
         /// Draws one horizontal bar per quantity, each the computed value divided by its user-set

@@ -10,9 +10,7 @@
 namespace BeamControlScalingLaw
 {
     using PELBEDOR.Common.Utility;
-    using PELBEDOR.OpticalComponents;
     using SCOPE_namespace;
-    using SRF_clLib;
     using System;
     using System.Collections.Generic;
     using System.Drawing;

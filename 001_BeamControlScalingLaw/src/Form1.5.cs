@@ -9,7 +9,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using PELBEDOR.Common.Formatting;
 using ZedGraph;
 using Microsoft.Office.Interop.Word;
 

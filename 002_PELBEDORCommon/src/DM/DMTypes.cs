@@ -56,4 +56,9 @@ namespace PELBEDOR.Common.DM
     public delegate void DMInterfaceChangedEventHandler(object sender, DMInterfaceChangedEventArgs e);
     public delegate void DMSettingsChangedEventHandler(object sender, DMSettingsChangedEventArgs e);
 
+    public struct Actuator { }
+    public class ActuatorsChangedEventArgs : EventArgs { }
+    public class DMInterfaceChangedEventArgs : EventArgs { }
+    public class DMSettingsChangedEventArgs : EventArgs { }
+
 }

@@ -28,4 +28,8 @@ namespace PELBEDOR.Common.HWFS
     /// Event handler signature for completion of Acquire and Evaluate
     /// </summary>
     public delegate void HWFSCompleteEventHandler(object sender, HWFSCompleteEventArgs e);
+
+    public class AOI { }
+    public class HWFSUpdateEventArgs : EventArgs { }
+    public class HWFSCompleteEventArgs : EventArgs { }
 }

@@ -49,4 +49,6 @@ namespace PELBEDOR.Common.IO
         Rising,     // Was low, goes high
         Falling,    // Was high, drops low
     };
+
+    public class DigitalOutputSignal { }
 }

@@ -23,9 +23,7 @@ namespace PELBEDOR.Common.Utility
         /// <param name="d"></param>
         public static void OpenDocument(ref Microsoft.Office.Interop.Word.Application w, ref Microsoft.Office.Interop.Word.Document d)
         {
-            w = (Microsoft.Office.Interop.Word.Application)System.Activator.CreateInstance(
-                                                    System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(
-                                                    new System.Guid("000209FF-0000-0000-C000-000000000046")));
+            w = new Microsoft.Office.Interop.Word.Application();
             w.Visible = true;
             object missing = System.Type.Missing;
             d = w.Documents.Add(ref missing, ref missing,

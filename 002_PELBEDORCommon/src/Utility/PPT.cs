@@ -17,8 +17,7 @@ namespace PELBEDOR.Common.Utility
         {
             try
             {
-                oPPT = (Microsoft.Office.Interop.PowerPoint.Application)Activator.CreateInstance(
-             Marshal.GetTypeFromCLSID(new Guid("91493441-5A91-11CF-8700-00AA0060263B")));
+                oPPT = new Microsoft.Office.Interop.PowerPoint.Application();
             }
             catch (Exception e)
             {

@@ -3,11 +3,6 @@ using System.Drawing;
 
 namespace PELBEDOR.Common.Utility
 {
-    public enum ColorMaps
-    {
-        HSV, Gray, Jet, Hot, YellowBlue
-    }
-
     public class Colormap
     {
         // A Colormap takes a gray scale value between 0.0 and 1.0 
