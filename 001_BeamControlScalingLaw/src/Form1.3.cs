@@ -527,7 +527,7 @@ namespace BeamControlScalingLaw
             double Lat = (double)double.Parse(tbLatitude.Text);
             int valid = 0;
             // The altitude is returned and written to the box with a "meters" suffix appended.
-            double d = getAltitude(Lon, Lat, ref valid);
+            double d = getAltitude(Lat, Lon, ref valid);
 
             tbAltitude.Text = d.ToString() + " meters";
         }
