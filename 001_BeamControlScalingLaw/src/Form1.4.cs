@@ -327,7 +327,7 @@ namespace BeamControlScalingLaw
             string filepath;
             SaveSetup(saveFileDialog1.FileName);
 
-            StreamWriter writer = new StreamWriter(saveDir + "\\Results.csv");
+            StreamWriter writer = new StreamWriter(saveDir + Path.DirectorySeparatorChar + "Results.csv");
             // Each results row becomes one CSV line: the row's sub-item texts joined with commas,
             // with no comma after the last one.
             for (int listitem = 0; listitem < lvResults.Items.Count; listitem++)
@@ -354,14 +354,14 @@ namespace BeamControlScalingLaw
                 if (allControls[ctrl] is ZedGraphControl)
                 {
                     ZedGraphControl graph = (ZedGraphControl)allControls[ctrl];
-                    filepath = saveDir + "\\" + graph.Name + ".bmp";
+                    filepath = saveDir + Path.DirectorySeparatorChar + graph.Name + ".bmp";
                     Image img = graph.GetImage();
                     img.Save(filepath);
                 }
                 if (allControls[ctrl] is PictureBox)
                 {
                     PictureBox graph = (PictureBox)allControls[ctrl];
-                    filepath = saveDir + "\\" + graph.Name + ".bmp";
+                    filepath = saveDir + Path.DirectorySeparatorChar + graph.Name + ".bmp";
                     if (graph != null && graph.Image != null)
                     {
                         graph.Image.Save(filepath);
@@ -370,7 +370,7 @@ namespace BeamControlScalingLaw
                 if (allControls[ctrl] is WebBrowser)
                 {
                     WebBrowser graph = (WebBrowser)allControls[ctrl];
-                    filepath = saveDir + "\\" + graph.Name + ".bmp";
+                    filepath = saveDir + Path.DirectorySeparatorChar + graph.Name + ".bmp";
                 }
             }
         }
