@@ -32,7 +32,7 @@ namespace Microsoft.Office.Interop.PowerPoint
         public Presentations Presentations => presentations;
     }
 
-    internal class PresentationsClass : Presentations
+    public class PresentationsClass : Presentations
     {
         private readonly List<Presentation> list = new List<Presentation>();
 
@@ -53,7 +53,7 @@ namespace Microsoft.Office.Interop.PowerPoint
         public PageSetup PageSetup { get; } = new PageSetupClass();
     }
 
-    internal class PageSetupClass : PageSetup
+    public class PageSetupClass : PageSetup
     {
         public float SlideHeight { get; set; } = 540;
         public float SlideWidth { get; set; } = 720;
@@ -280,7 +280,7 @@ namespace Microsoft.Office.Interop.PowerPoint
         }
     }
 
-    internal class RowClass : Row, CellRange
+    public class RowClass : Row, CellRange
     {
         private readonly Table table;
         internal readonly List<CellClass> List;
@@ -297,19 +297,19 @@ namespace Microsoft.Office.Interop.PowerPoint
         public void Delete() { table.RowList.Remove(this); }
     }
 
-    internal class CellClass : Cell
+    public class CellClass : Cell
     {
         internal CellClass(Column column) { Shape = new Shape("Cell", 0, 0, 0, 0, column); }
 
         public Shape Shape { get; }
     }
 
-    internal class ColumnClass : Column
+    public class ColumnClass : Column
     {
         public float Width { get; set; }
     }
 
-    internal class ColumnsClass : Columns
+    public class ColumnsClass : Columns
     {
         private readonly List<ColumnClass> list;
 
@@ -319,7 +319,7 @@ namespace Microsoft.Office.Interop.PowerPoint
         public Column this[int Index] => list[Index - 1];
     }
 
-    internal class LineFormatClass : LineFormat
+    public class LineFormatClass : LineFormat
     {
         public MsoArrowheadLength BeginArrowheadLength { get; set; }
         public MsoArrowheadStyle BeginArrowheadStyle { get; set; }
@@ -330,7 +330,7 @@ namespace Microsoft.Office.Interop.PowerPoint
         public ColorFormat ForeColor { get; set; } = new ColorFormatClass();
     }
 
-    internal class ColorFormatClass : ColorFormat
+    public class ColorFormatClass : ColorFormat
     {
         public int RGB { get; set; }
     }
