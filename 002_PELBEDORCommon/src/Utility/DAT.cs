@@ -363,6 +363,8 @@ namespace PELBEDOR.Common.Utility
 
                 // Buffer Size
                 rdBufferSize = rdFile.ReadUInt32();
+                width = rdLastWidth;
+                height = rdLastHeight;
 
                 // Verify frame header against the remaining file contents
                 long remaining = rdFile.BaseStream.Length - rdFile.BaseStream.Position;
