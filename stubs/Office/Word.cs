@@ -85,9 +85,9 @@ namespace Microsoft.Office.Interop.Word
             Tables = new Tables(this);
         }
 
-        public Application Application { get; }
+        internal Application Application { get; }
         public Range Content { get; }
-        public Paragraphs Paragraphs { get; }
+        internal Paragraphs Paragraphs { get; }
         public InlineShapes InlineShapes { get; }
         public Tables Tables { get; }
 
