@@ -102,8 +102,9 @@ namespace Microsoft.Office.Interop.PowerPoint
 
         public Shape Paste()
         {
-            Shape s = new Shape(Clipboard.ContainsImage() ? "Picture" : "Text", 36, 108, 648, 400);
-            if (!Clipboard.ContainsImage())
+            bool image = Clipboard.ContainsImage();
+            Shape s = new Shape(image ? "Picture" : "Text", 36, 108, 648, 400);
+            if (!image)
                 s.TextFrame.TextRange.Text = Clipboard.GetText();
             return Add(s);
         }

@@ -5,6 +5,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Microsoft.Office.Interop.Word
@@ -101,7 +102,7 @@ namespace Microsoft.Office.Interop.Word
                         w.WriteLine(p.Style + ": " + p.Text.Trim());
                     else if (block is Table t)
                         foreach (Row row in t.Rows)
-                            w.WriteLine("| " + string.Join(" | ", row.Cells.Texts()) + " |");
+                            w.WriteLine("| " + string.Join(" | ", row.Cells.Cast<Cell>().Select(c => c.Text)) + " |");
                     else
                         w.WriteLine("[picture] " + ((InlineShape)block).Source);
                 }
@@ -259,7 +260,6 @@ namespace Microsoft.Office.Interop.Word
 
         internal Rows(List<Row> rows) { this.rows = rows; }
 
-        public int Count => rows.Count;
         public Row this[int Index] => rows[Index - 1];
         public IEnumerator GetEnumerator() => rows.GetEnumerator();
     }
@@ -275,15 +275,8 @@ namespace Microsoft.Office.Interop.Word
 
         internal Cells(List<Cell> cells) { this.cells = cells; }
 
-        public int Count => cells.Count;
         public Cell this[int Index] => cells[Index - 1];
         public IEnumerator GetEnumerator() => cells.GetEnumerator();
-
-        internal IEnumerable<string> Texts()
-        {
-            foreach (Cell c in cells)
-                yield return c.Text;
-        }
     }
 
     public class Cell
