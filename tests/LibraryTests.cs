@@ -245,6 +245,9 @@ namespace Tests
             ROI big = new ROI { Width = 800, Height = 600, MaxWidth = 640, MaxHeight = 480, LeftInc = 1, TopInc = 1, WidthInc = 1, HeightInc = 1 };
             Assert.Equal(1, big.FitROI());
             Assert.Equal(new[] { 640, 480 }, new[] { big.Width, big.Height });
+            ROI edge = new ROI { Left = 600, Top = 400, Width = 100, Height = 100, MaxWidth = 640, MaxHeight = 480, LeftInc = 1, TopInc = 1, WidthInc = 1, HeightInc = 1 };
+            Assert.Equal(1, edge.FitROI());
+            Assert.Equal(new[] { 40, 80, 640, 480 }, new[] { edge.Width, edge.Height, edge.MaxWidth, edge.MaxHeight });
 
             Assert.Equal("Simulated: cam", new PELBEDORCamInfo("cam", "d", CameraType.Simulated, 2).ToString());
 
@@ -276,6 +279,7 @@ namespace Tests
             Assert.Equal(Math.Sqrt(25 + 625 * Math.Exp(-2 * 2.4 * 2.4)), s.BuftonWindVelocity(5, 0), 12);
             Assert.Contains("z,2000", s.StringParametersCSV());
 
+            Assert.Equal(1, s.GetCn2(5000, 2) / Math.Pow(10, -16.2897 + 0.0335 * 5 - 0.0134 * 25), 12);
             s.AtmMultiplier = 2;
             Assert.Equal(2, s.GetCn2(100, 3) / 1e-14, 12);
             Assert.Equal(2, s.GetCn2(100, 4) / 1e-13, 12);

@@ -252,7 +252,7 @@ namespace SCOPE_namespace
                     cn2 = Math.Pow(10, 0);
                 else if (h < 2130)
                     cn2 = Math.Pow(10, -10.7025 - 4.3507 * (h / 1000.0) + 0.8141 * Math.Pow(h / 1000.0, 2));
-                else if (h < 2130)
+                else if (h < 10340)
                     cn2 = Math.Pow(10, -16.2897 + 0.0335 * (h / 1000.0) - 0.0134 * Math.Pow(h / 1000.0, 2));
                 else if (h < 30E3)
                 {

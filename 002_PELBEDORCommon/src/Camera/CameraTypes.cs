@@ -48,13 +48,13 @@ namespace PELBEDOR.Common.Camera
             }
             if (Left + Width > MaxWidth)
             {
-                MaxWidth = Left;
-                Width = MaxWidth;
+                Width = MaxWidth - Left;
+                change = 1;
             }
             if (Top + Height > MaxHeight)
             {
-                MaxHeight = Top;
-                Height = MaxHeight;
+                Height = MaxHeight - Top;
+                change = 1;
             }
             if (Left % LeftInc != 0)
             {
