@@ -40,8 +40,9 @@ namespace Tests
             {
                 ComboBox profile = Get<ComboBox>(f, "cbProfile");
                 SCOPE a = Get<SCOPE>(f, "a");
-                string dir = TempDir(), few = Path.Combine(dir, "few.csv"), good = Path.Combine(dir, "good.csv");
+                string dir = TempDir(), few = Path.Combine(dir, "few.csv"), good = Path.Combine(dir, "good.csv"), one = Path.Combine(dir, "one.csv");
                 File.WriteAllText(few, "0,1e-14\n100,1e-15\n");
+                File.WriteAllText(one, "0\n100\n200\n300\n400\n");
                 File.WriteAllText(good, "0,2e-13\n1000,2e-13\n2000,2e-13\n3000,2e-13\n4000,2e-13\n");
 
                 Answer(() => profile.SelectedIndex = 4, "Cancel");
@@ -52,6 +53,9 @@ namespace Tests
                 Assert.Equal("Requires more points (at least 5).", shown.Last());
                 Assert.Equal(0, profile.SelectedIndex);
                 Assert.Empty(a.customCn2);
+                Assert.Equal("Each line needs z and Cn2.", Answer(() => profile.SelectedIndex = 4, "OK", one).Last());
+                Assert.Equal(0, profile.SelectedIndex);
+                Assert.Empty(a.customzCn2);
 
                 Answer(() => profile.SelectedIndex = 4, "OK", good);
                 Assert.Equal(4, a.profile);
@@ -162,6 +166,9 @@ namespace Tests
                 snr.Value *= 2;
                 Assert.Equal(2 * energy, double.Parse(Row(radiometry, "Energy Per Pulse")), 3);
                 Assert.NotEmpty(Row(radiometry, "CW Power"));
+                Assert.Equal("100.0000kHz", Get<Label>(f, "lPulseRate").Text);
+                Get<NumericUpDown>(f, "nudPathLoss").Value = 80;
+                Assert.Equal(Math.Exp(-0.8).ToString("0.0000"), Row(radiometry, "Single Pass Path Loss"));
             });
         }
 
@@ -202,6 +209,7 @@ namespace Tests
                 Assert.Equal(3, Lines(Path.Combine(dir, "CompensatedSRMatrix.csv"))[0].Split(',').Length);
                 Assert.Equal(10, Lines(Path.Combine(dir, "SummaryParameters.csv")).Length);
                 Assert.Contains("csvread('vWind.csv')", File.ReadAllText(Path.Combine(dir, "ShowPerformance.m")));
+                Assert.Contains("reshape(data, length(vWind), length(Cn2Log))';", File.ReadAllText(Path.Combine(dir, "ShowPerformance.m")));
                 Assert.Equal(Get<TextBox>(f, "tbMiscDirectory").Text, Clipboard.GetText());
                 Assert.Equal(4, Get<NumericUpDown>(f, "nudWindVelocity").Value);
                 Assert.Equal(0, Get<ComboBox>(f, "cbProfile").SelectedIndex);
@@ -211,6 +219,7 @@ namespace Tests
                 Assert.Equal(new[] { "1000", "2000" }, File.ReadAllText(Path.Combine(dir, "v2.csv")).Trim().Split(','));
                 Assert.Equal(3, Lines(Path.Combine(dir, "UncompensatedSRMatrix.csv")).Length);
                 Assert.Contains("csvread('v1.csv')", File.ReadAllText(Path.Combine(dir, "ShowPerformance.m")));
+                Assert.Contains("reshape(data, length(v2), length(v1))';", File.ReadAllText(Path.Combine(dir, "ShowPerformance.m")));
                 Assert.Equal(1000, Get<NumericUpDown>(f, "nudRange").Value);
             });
         }

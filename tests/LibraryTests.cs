@@ -37,6 +37,7 @@ namespace Tests
             List<List<KeyValuePair<string, string>>> kvp = CSV.ReadCSVTableKVP(CSV.FromFile(file), ref headers);
             Assert.Equal(new[] { "x", "y" }, headers);
             Assert.Equal(new[] { "2", "3" }, kvp[0].Select(p => p.Value));
+            Assert.Equal(new[,] { { "a", "b" }, { "c", null } }, CSV.parseCSVFileInto2DArray("a,b\nc"));
         }
 
         [Fact]
@@ -45,6 +46,8 @@ namespace Tests
             double[,] m = { { 1, 2.5 }, { -3, 4 } };
             Assert.Equal(m, CSV.FromCSV2D(CSV.ToCSV(m)));
             Assert.Equal(CSV.ToCSV(m), CSV.ToCSV(new List<double[]> { new[] { 1, 2.5 }, new[] { -3.0, 4 } }));
+            Assert.Equal(new double[,] { { 1, 2 }, { 3, 0 } }, CSV.FromCSV2D("1,2\n3"));
+            Assert.Equal("1,2" + Environment.NewLine + "3" + Environment.NewLine, CSV.ToCSV(new List<double[]> { new[] { 1.0, 2 }, new[] { 3.0 } }));
             Assert.Equal(CSV.ToCSV(m), CSV.ToCSV(new[] { new[] { 1, 2.5 }, new[] { -3.0, 4 } }));
             Assert.Equal("1,2,3", CSV.ToCSV(new[] { 1.0, 2, 3 }));
             Assert.Equal("1,2,3" + Environment.NewLine, CSV.ToCSV(new[] { 1, 2, 3 }));
@@ -57,6 +60,9 @@ namespace Tests
             string[,] s = CSV.FromCSVstrings("h1,h2\na,b\nc,d", 1);
             Assert.Equal("a", s[0, 0]);
             Assert.Equal("d", s[1, 1]);
+            s = CSV.FromCSVstrings("h\na\nb,c", 1);
+            Assert.Equal(new[] { 2, 2 }, new[] { s.GetLength(0), s.GetLength(1) });
+            Assert.Equal("c", s[1, 1]);
         }
 
         [Fact]
@@ -109,6 +115,50 @@ namespace Tests
         }
 
         [Fact]
+        public void DatLogKeepsBitDepthAndStartTimeAndStartsEachFileAfresh()
+        {
+            string dir = Ui.TempDir(), a = Path.Combine(dir, "a.dat"), b = Path.Combine(dir, "b.dat");
+            float[,] f = new float[3, 2];
+            f[1, 0] = 0.5f;
+            DAT writer = new DAT();
+            writer.StartLog(a);
+            writer.LogImage(f, 3, 2, 0);
+            writer.LogImage(f, 3, 2, 1);
+            writer.StopLog();
+            writer.SetTime(DateTime.Now.AddSeconds(-100));
+            writer.StartLog(a);
+            writer.LogImage(f, 3, 2);
+            writer.StopLog();
+            DAT deep = new DAT(3.0, 12);
+            deep.StartLog(b);
+            deep.LogImage(f, 3, 2, 0);
+            deep.StopLog();
+
+            DAT reader = new DAT();
+            int bits = 0, w = 0, h = 0;
+            ulong count = 0;
+            double time = 0;
+            float[,] img = new float[3, 2];
+            reader.ReadFile(a, ref bits, ref count);
+            Assert.Equal(1ul, count);
+            Assert.True(reader.ReadNextImage(ref img, ref w, ref h, ref time));
+            Assert.InRange(time, 99, 120);
+            reader.ReadFile(b, ref bits, ref count);
+            Assert.Equal(12, bits);
+            Assert.True(reader.ReadNextImage(ref img, ref w, ref h, ref time));
+            Assert.Equal(2047f / 4095, img[1, 0], 5);
+
+            DAT version2 = new DAT(2.0, 16);
+            version2.StartLog(a);
+            version2.LogImage(f, 3, 2, 0);
+            version2.StopLog();
+            reader.ReadFile(a, ref bits, ref count);
+            Assert.Equal(16, bits);
+            reader.ReadImage(0, ref img, ref w, ref h, ref time);
+            Assert.Equal(32767f / 65535, img[1, 0], 5);
+        }
+
+        [Fact]
         public void GridFieldsAndStatistics()
         {
             Grid ap = Grid.Aperture(64, 64, 0.01, 0.01, 0.4);
@@ -133,6 +183,7 @@ namespace Tests
             Grid qpf = Grid.QPF(8, 8, 0.1, 0.1, 1, 1e-6);
             Assert.Equal(0, qpf.data[0, 0]);
             Assert.Equal(qpf.data[1, 0], qpf.data[7, 0]);
+            Assert.Equal(1, Grid.QPF(4, 8, 0.1, 0.2, 1, 1e-6).data[0, 1] / (1e-6 * Math.PI / Math.Pow(8 * 0.2, 2)), 12);
             qpf.FFTShift();
             Assert.Equal(0, qpf.data[4, 4]);
 
@@ -266,20 +317,38 @@ namespace Tests
         public void ScopeCallsForACaller()
         {
             SCOPE s = new SCOPE();
-            Assert.Equal(1.000269, s.GetAirRefractiveIndex(1.064, 293.15, 1), 6);
-            Assert.True(s.GetAirRefractiveIndex(1.064, 273.15, 1) > s.GetAirRefractiveIndex(1.064, 293.15, 1));
+            Assert.Equal(1.000269, s.GetAirRefractiveIndex(1.064e-6, 293.15, 1), 6);
+            Assert.True(s.GetAirRefractiveIndex(1.064e-6, 273.15, 1) > s.GetAirRefractiveIndex(1.064e-6, 293.15, 1));
             Assert.True(s.RayleighReflectivity(532e-9, 5000) > 0);
+            // Lorentz-Lorenz: (n² - 1)/(n² + 2) is about 2(n - 1)/3 for air
+            double n = s.GetAirRefractiveIndex(532e-9, 300, 1);
+            s.RayleighReflectivity(532e-9, 0);
+            Assert.Equal(1, s.RayleighScatteringPerMeter / (2e25 * 8 * Math.PI / 3 * Math.Pow(2 * Math.PI / 532e-9, 4) * Math.Pow(2 * (n - 1) / 3, 2) * Math.Pow(1.47e-9, 6)), 3);
+
+            SCOPE hot = new SCOPE { PowerWatts = 1e5 };
+            hot.CalcResults();
+            double scintillation = hot.sI2;
+            Assert.True(scintillation > 0);
+            Assert.Equal(1, hot.s2bloom / 2.25435e-9, 4);
+            hot.CalcResults();
+            Assert.Equal(scintillation, hot.sI2);
 
             s.WFS_Target_Reflectivity = -1;
             s.Vw = -1;
             s.CalcResults();
             Assert.Contains(s.debugMessages, m => m.StartsWith("Using Rayleigh reflectivity at"));
             Assert.Contains("Using Bufton Wind Model.", s.debugMessages);
+            double dpdt = s.dpdt90p;
+            s.Vw = s.BuftonWindVelocity(5, s.h1);
+            s.CalcResults();
+            Assert.Equal(dpdt, s.dpdt90p);
+            Assert.True(dpdt > 0);
             Assert.Equal(s.BuftonWindVelocity(5, s.h1), s.GetWindVelocity(0), 12);
             Assert.Equal(Math.Sqrt(25 + 625 * Math.Exp(-2 * 2.4 * 2.4)), s.BuftonWindVelocity(5, 0), 12);
             Assert.Contains("z,2000", s.StringParametersCSV());
 
             Assert.Equal(1, s.GetCn2(5000, 2) / Math.Pow(10, -16.2897 + 0.0335 * 5 - 0.0134 * 25), 12);
+            Assert.Equal(1, s.GetCn2(500, 2) / 1e-14, 12);
             s.AtmMultiplier = 2;
             Assert.Equal(2, s.GetCn2(100, 3) / 1e-14, 12);
             Assert.Equal(2, s.GetCn2(100, 4) / 1e-13, 12);

@@ -69,25 +69,25 @@ namespace Tests
         [Fact]
         public void AltitudeIsInterpolatedFromTheServiceAndAFailureShowsOneDialog()
         {
-            WithForm(f =>
+            WithForm(f => InCulture("de-DE", () =>
             {
-                Get<TextBox>(f, "tbLatitude").Text = "35.005";
-                Get<TextBox>(f, "tbLongitude").Text = "-106.695";
+                Get<TextBox>(f, "tbLatitude").Text = "35,005";
+                Get<TextBox>(f, "tbLongitude").Text = "-106,695";
                 Assert.Empty(Answer(() => Call(f, "btnGetAltitude_Click")));
-                Assert.Equal("1515.6 meters", Get<TextBox>(f, "tbAltitude").Text);
+                Assert.Equal("1515,6 meters", Get<TextBox>(f, "tbAltitude").Text);
 
                 ElevationServiceFixture.UseProxy(ElevationServiceFixture.FreePort());
                 List<string> shown = Answer(() => Call(f, "btnGetAltitude_Click"));
                 Assert.Single(shown);
                 Assert.StartsWith("Error in Elevation Query", shown[0]);
                 Assert.Equal("-1 meters", Get<TextBox>(f, "tbAltitude").Text);
-            });
+            }));
         }
 
         [Fact]
         public void PlotPathSetsRangePlotsProfileAndRecomputes()
         {
-            WithForm(f =>
+            WithForm(f => InCulture("de-DE", () =>
             {
                 SCOPE a = Get<SCOPE>(f, "a");
                 Assert.Empty(Answer(() => Call(f, "btnPlotPath_Click")));
@@ -101,7 +101,11 @@ namespace Tests
                 Assert.Equal(100, a.relativeElevation.Count);
                 Assert.Equal((double)range, a.z);
                 Assert.Equal((double)range, Get<ZedGraphControl>(f, "zgEngagement").GraphPane.CurveList[0].Points[1].X);
-            });
+
+                Get<TextBox>(f, "tbTargetCoordinates").Text = "35.05";
+                Assert.Single(Answer(() => Call(f, "btnPlotPath_Click")));
+                Assert.Equal(range, Get<NumericUpDown>(f, "nudRange").Value);
+            }));
         }
 
         [Fact]

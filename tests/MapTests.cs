@@ -11,7 +11,7 @@ namespace Tests
         [Fact]
         public void ZoomSetsRangeAndLoadsMapAndCopyButtonsTakeItsCoordinates()
         {
-            WithForm(f =>
+            WithForm(f => InCulture("de-DE", () =>
             {
                 Get<CheckBox>(f, "cbZoomLevel").Checked = true;
                 Assert.InRange((double)Get<NumericUpDown>(f, "nudRange").Value, 3930, 3950);
@@ -25,7 +25,10 @@ namespace Tests
                 Call(f, "btnPlatformMapCopy_Click");
                 Assert.Equal("35.05,-106.61", Get<TextBox>(f, "tbTargetCoordinates").Text);
                 Assert.Equal("35.05,-106.61", Get<TextBox>(f, "tbPlatformCoordinates").Text);
-            });
+
+                Get<TextBox>(f, "tbPlatformCoordinates").Text = "35.05";
+                Assert.Equal(new[] { "Error Drawing Map." }, Answer(() => Get<NumericUpDown>(f, "nudMapZoomLevel").Value += 1));
+            }));
         }
     }
 }

@@ -47,6 +47,8 @@ namespace Tests
             MicrosoftWord.ParameterTable2(w, d, "Grid", new List<List<string>> { new List<string> { "x", "y" } });
             MicrosoftWord.DumpImage(w, d, image, new Bitmap(4, 4));
             MicrosoftWord.SaveImage(w, d, "Picture", image);
+            MicrosoftWord.ParameterTable(w, d, "Ragged", new List<string> { "x", "y" }, new List<List<string>> { new List<string> { "1", "2" }, new List<string> { "3" } });
+            Assert.ThrowsAny<Exception>(() => MicrosoftWord.InsertTable(w, d, null));
             MicrosoftWord.SaveAndQuit(w, d, doc);
 
             Assert.Equal(new[]
@@ -57,6 +59,7 @@ namespace Tests
                 "Heading 1: Grid", "Normal: ", "| x | y |",
                 "[picture] " + image,
                 "Body Text: Picture", "Normal: ", "[picture] " + image,
+                "Heading 1: Ragged", "| x | y |", "| 1 | 2 |", "| 3 |  |",
             }, File.ReadAllLines(doc));
             Assert.False(w.Visible);
         }
@@ -102,6 +105,23 @@ namespace Tests
                     names.Add((string)shape.Table.Cell(r, 1).Shape.TextFrame.TextRange.Text);
             }
             Assert.Equal(rows.Skip(1).Select(r => r[0]), names);
+        }
+
+        [Fact]
+        public void TableAndShapesGoOnTheOnlySlideOfAFreshPresentation()
+        {
+            PPT ppt = new PPT();
+            ppt.NewSlide();
+            object slides = Slides();
+            ((System.Collections.IList)slides.GetType().GetField("list", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(slides)).Clear();
+            ppt.MakeTable(new List<string[]> { new[] { "a", "b" } });
+            ppt.DrawRectangle(0, 0, 10, 10, "box");
+            ppt.DrawTriangle(0, 0, 10, 10);
+            ppt.DrawLine(0, 0, 10, 10);
+            dynamic only = Slides();
+            Assert.Equal(1, (int)only.Count);
+            Assert.Equal(5, (int)only[1].Shapes.Count);
+            Assert.Equal("b", (string)only[1].Shapes[2].Table.Cell(1, 2).Shape.TextFrame.TextRange.Text);
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -136,6 +137,15 @@ namespace Tests
         public static string Row(ListView list, string name)
         {
             return list.Items.Cast<ListViewItem>().First(i => i.Text == name).SubItems[1].Text;
+        }
+
+        /// <summary>Runs action on this thread under a culture, as on a machine set to it.</summary>
+        public static void InCulture(string name, Action action)
+        {
+            CultureInfo old = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo(name);
+            try { action(); }
+            finally { Thread.CurrentThread.CurrentCulture = old; }
         }
 
         public static string TempDir()

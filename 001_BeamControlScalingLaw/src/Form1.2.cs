@@ -35,6 +35,7 @@ namespace BeamControlScalingLaw
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 Cursor.Current = Cursors.WaitCursor;
+                XmlTextReader reader = null;
                 try
                 {
                     // read the kludgey Superset XML file to load the scenario values
@@ -43,7 +44,7 @@ namespace BeamControlScalingLaw
                     // The reader is streamed, not loaded as a document, so values are applied as
                     // they are met. An exception partway through leaves the controls already set
                     // in their new state.
-                    XmlTextReader reader = new XmlTextReader(openFileDialog1.FileName);
+                    reader = new XmlTextReader(openFileDialog1.FileName);
                     // Stops the reader from resolving external resources that the file references.
                     reader.XmlResolver = null;
                     FileLoading = true;
@@ -97,9 +98,7 @@ namespace BeamControlScalingLaw
                                         try
                                         {
                                             data = listViewText.Split(stringSeparators, StringSplitOptions.RemoveEmptyEntries);
-                                            // Text holding only one line is ignored, so a table
-                                            // saved with a single row is never restored.
-                                            if (data.Length > 1)
+                                            if (data.Length > 0)
                                             {
 
                                                 for (int r = 0; r < data.Length; r++)
@@ -144,6 +143,8 @@ namespace BeamControlScalingLaw
                 }
                 catch (Exception err)
                 {
+                    FileLoading = false;
+                    if (reader != null) reader.Close();
                     MessageBox.Show("LOAD ERROR: " + err.Message);
                 }
             }
@@ -444,8 +445,8 @@ namespace BeamControlScalingLaw
             PointPairList list1 = new PointPairList();
             PointPairList list2 = new PointPairList();
 
-            // Total tilt variance sets a floor on the curve: no bandwidth is drawn as doing better
-            // than this estimation limit.
+            // Total tilt variance sets a floor on the curve: the uncompensated tilt Strehl, which
+            // no bandwidth is drawn as doing worse than.
             double sigma2TOT = a.a2_2axisTilt + (a.platformJitterRMS * a.platformJitterRMS);
             // calculate uncertainty in estimation
             double estErr = 1.0 / (1 + Math.Pow(2.22 * Math.Sqrt(sigma2TOT / 2.0) * a.Dap / a.wavelength, 2));
@@ -458,8 +459,8 @@ namespace BeamControlScalingLaw
 
 
                 double tiltStrehl2 = 1.0 / (1 + Math.Pow(2.22 * Math.Sqrt(sigma2Tfreq / 2.0), 2));
-                // Clamps each point to the floor, so the curve flattens at estErr rather than
-                // approaching 1.
+                // Clamps each point to the floor, so at low bandwidths the curve flattens at estErr
+                // rather than approaching 0.
                 if(tiltStrehl2 < estErr) tiltStrehl2 = estErr;
                 list1.Add(freq_2, tiltStrehl2);
                 // Repeated adding of 0.1 does not land exactly on 1.0, so a tolerance is used to
@@ -681,10 +682,9 @@ namespace BeamControlScalingLaw
         private void AddToTable(ListView l, string propName, string value, string notes, Boolean hdr)
         {
             ListViewItem lvi = new ListViewItem(propName);
-            Font boldFont = new Font(lvi.Font, FontStyle.Bold);
             if (hdr)
             {
-                lvi.Font = boldFont;
+                lvi.Font = new Font(lvi.Font, FontStyle.Bold);
             }
             else
             {

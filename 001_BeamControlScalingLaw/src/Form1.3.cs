@@ -12,6 +12,7 @@ using CefSharp.WinForms;
 using SCOPE_namespace;
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -431,9 +432,9 @@ namespace BeamControlScalingLaw
             if (cbSidecarAperture.Checked)
                 Dap = (double)nudSidecarApertureDiameter.Value;
 
-            // Values above 0.5 are replaced by exp(−PathLoss); for example 0.8 becomes about
-            // 0.449.
-            if (PathLoss > 0.5) PathLoss = Math.Exp(-1 * PathLoss);
+            // Values above 0.5 are replaced by 1 − exp(−PathLoss); for example 0.8 becomes about
+            // 0.551.
+            if (PathLoss > 0.5) PathLoss = 1.0 - Math.Exp(-1 * PathLoss);
             TargetLossFactor = 1.0;
 
             if (cbDiffractionLoss.Checked || cbAtmTurbLoss.Checked)
@@ -481,7 +482,7 @@ namespace BeamControlScalingLaw
             // by quantum efficiency and by the return fraction, so a smaller return fraction
             // raises it in proportion.
             double energyPerPulse = pixPerSpot * (double)nudPixelsPerSpot.Value * (double)nudTargetSNR.Value * NB / ((double)nudQE.Value / 100.0) / beamIntensityOnTarget;
-            lPulseRate.Text = convertToString(1.0 / ((double)nudIntegrationTimeUS.Value * 1e-6), 0.001) + "kHz";
+            lPulseRate.Text = convertToString(1.0 / ((double)nudIntegrationTimeUS.Value * 1e-3), 0.001) + "kHz";
             // CW power spreads the pulse energy over one integration time; for example 1e-6 J over
             // 100 µs gives 0.01 W.
             double cwPower = energyPerPulse / ((double)nudIntegrationTimeUS.Value * 1e-6);
@@ -517,6 +518,7 @@ namespace BeamControlScalingLaw
             Font font2 = new Font("Arial", 18);
             Brush text = new SolidBrush(Color.Black);
             g.DrawString("Not ready yet.", font2, text, 0, 0);
+            backBrush.Dispose(); font2.Dispose(); text.Dispose();
         }
 
         private void btnGetAltitude_Click(object sender, EventArgs e)
@@ -565,19 +567,18 @@ namespace BeamControlScalingLaw
             // Get Location from Lon/Lat
             string platformCoord = tbPlatformCoordinates.Text;      // get lat/lon and convert to double array
             string targetCoord = tbTargetCoordinates.Text;
-            // Coordinates are split on commas with empty parts dropped. This parsing is outside
-            // the try block, so malformed text or a missing longitude throws here instead of
-            // showing the error message.
-            string[] latLonString1 = platformCoord.Split(new string[] {","}, StringSplitOptions.RemoveEmptyEntries);
-            double lat1 = Double.Parse(latLonString1[0]);
-            double lon1 = Double.Parse(latLonString1[1]);
-            string[] latLonString2 = targetCoord.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
-            double lat2 = Double.Parse(latLonString2[0]);
-            double lon2 = Double.Parse(latLonString2[1]);
-
-                // haversine formula to get range between two centers
+            // Coordinates are split on commas with empty parts dropped and read with a decimal
+            // point. Malformed text or a missing longitude shows the error message.
                 try
                 {
+                    string[] latLonString1 = platformCoord.Split(new string[] {","}, StringSplitOptions.RemoveEmptyEntries);
+                    double lat1 = Double.Parse(latLonString1[0], CultureInfo.InvariantCulture);
+                    double lon1 = Double.Parse(latLonString1[1], CultureInfo.InvariantCulture);
+                    string[] latLonString2 = targetCoord.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
+                    double lat2 = Double.Parse(latLonString2[0], CultureInfo.InvariantCulture);
+                    double lon2 = Double.Parse(latLonString2[1], CultureInfo.InvariantCulture);
+
+                    // haversine formula to get range between two centers
                     Cursor.Current = Cursors.WaitCursor;
                     double lat1_R = lat2 * Math.PI / 180;
                     double lat2_R = lat1 * Math.PI / 180;

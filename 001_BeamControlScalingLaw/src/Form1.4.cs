@@ -14,6 +14,7 @@ namespace BeamControlScalingLaw
     using System;
     using System.Collections.Generic;
     using System.Drawing;
+    using System.Globalization;
     using System.IO;
     using System.Windows.Forms;
     using System.Xml.Serialization;
@@ -30,20 +31,18 @@ namespace BeamControlScalingLaw
         {
             string bp = tbPlatformCoordinates.Text.ToString();
             string bt = tbTargetCoordinates.Text.ToString();
-            // Each coordinate box is read as "lat,lon" in decimal degrees, for example
-            // "34.5,-117.2". Empty pieces are dropped, so a trailing comma is harmless. This
-            // parsing happens before the try block, so text that fails to parse is not caught by
-            // the catch below.
-            string[] bpsplit = bp.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries);
-            double bpLatDeg = Double.Parse(bpsplit[0]);
-            double bpLonDeg = Double.Parse(bpsplit[1]);
-            string[] btsplit = bt.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries);
-            double btLatDeg = Double.Parse(btsplit[0]);
-            double btLonDeg = Double.Parse(btsplit[1]);
-
-
+            // Each coordinate box is read as "lat,lon" in decimal degrees with a decimal point,
+            // for example "34.5,-117.2". Empty pieces are dropped, so a trailing comma is
+            // harmless. Text that fails to parse is reported by the catch below.
             try
             {
+                string[] bpsplit = bp.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries);
+                double bpLatDeg = Double.Parse(bpsplit[0], CultureInfo.InvariantCulture);
+                double bpLonDeg = Double.Parse(bpsplit[1], CultureInfo.InvariantCulture);
+                string[] btsplit = bt.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries);
+                double btLatDeg = Double.Parse(btsplit[0], CultureInfo.InvariantCulture);
+                double btLonDeg = Double.Parse(btsplit[1], CultureInfo.InvariantCulture);
+
                 Cursor.Current = Cursors.WaitCursor;
                 // The haversine formula gives the great-circle distance in meters on a sphere of
                 // this radius. For two points exactly 1 degree of latitude apart, var_a is
@@ -356,7 +355,8 @@ namespace BeamControlScalingLaw
                     ZedGraphControl graph = (ZedGraphControl)allControls[ctrl];
                     filepath = saveDir + Path.DirectorySeparatorChar + graph.Name + ".bmp";
                     Image img = graph.GetImage();
-                    img.Save(filepath);
+                    img.Save(filepath, System.Drawing.Imaging.ImageFormat.Bmp);
+                    img.Dispose();
                 }
                 if (allControls[ctrl] is PictureBox)
                 {
@@ -364,7 +364,7 @@ namespace BeamControlScalingLaw
                     filepath = saveDir + Path.DirectorySeparatorChar + graph.Name + ".bmp";
                     if (graph != null && graph.Image != null)
                     {
-                        graph.Image.Save(filepath);
+                        graph.Image.Save(filepath, System.Drawing.Imaging.ImageFormat.Bmp);
                     }
                 }
                 if (allControls[ctrl] is WebBrowser)
@@ -455,11 +455,12 @@ namespace BeamControlScalingLaw
             Matlabstr = Matlabstr + "% display key atmospheric parameters" + Environment.NewLine;
             // The 1 argument to csvread skips the header row. Columns 3 to 7 of the summary are
             // r0, Rytov, q0, fT and fG, and clabels{i-2} gives the matching colorbar label for
-            // each.
+            // each. Wind varies fastest in the summary rows, so each column is reshaped with wind
+            // first and transposed to rows of Cn2.
             Matlabstr = Matlabstr + "summary = csvread('SummaryParameters.csv', 1);" + Environment.NewLine;
             Matlabstr = Matlabstr + "clabels = { 'r0','Rytov','/theta_0','f_T','f_G'};" + Environment.NewLine;
             Matlabstr = Matlabstr + "for i = 3:1:7;" + Environment.NewLine;
-            Matlabstr = Matlabstr + "    data = summary(:, i); data = reshape(data, length(Cn2Log), length(vWind));" + Environment.NewLine;
+            Matlabstr = Matlabstr + "    data = summary(:, i); data = reshape(data, length(vWind), length(Cn2Log))';" + Environment.NewLine;
             Matlabstr = Matlabstr + "    figure; imagesc(vWind, Cn2Log, data); colorbar;" + Environment.NewLine;
             Matlabstr = Matlabstr + "    xlabel('Wind Velocity (m/s)'); ylabel('log_1_0(C_n^2)');" + Environment.NewLine;
             Matlabstr = Matlabstr + "    clabel(clabels{i-2}); %title(pd, 'Interpreter', 'None');" + Environment.NewLine;
@@ -605,9 +606,10 @@ namespace BeamControlScalingLaw
             Matlabstr = Matlabstr + "summary = csvread('SummaryParameters.csv', 1);" + Environment.NewLine;
             Matlabstr = Matlabstr + "clabels = { 'r0','Rytov','/theta_0','f_T','f_G'};" + Environment.NewLine;
             Matlabstr = Matlabstr + "for i = 3:1:7;" + Environment.NewLine;
-            // The summary columns are reshaped using the lengths of v2 and v1 before being imaged
-            // against the same axes.
-            Matlabstr = Matlabstr + "    data = summary(:, i); data = reshape(data, length(v2), length(v1));" + Environment.NewLine;
+            // Range varies fastest in the summary rows, so each column is reshaped using the
+            // lengths of v2 and v1 and transposed to rows of v1 before being imaged against the
+            // same axes.
+            Matlabstr = Matlabstr + "    data = summary(:, i); data = reshape(data, length(v2), length(v1))';" + Environment.NewLine;
             Matlabstr = Matlabstr + "    figure; imagesc(v2, v1, data); colorbar;" + Environment.NewLine;
             Matlabstr = Matlabstr + "    xlabel('" + label2 + "');ylabel('" + label1 + "');" + Environment.NewLine;
             Matlabstr = Matlabstr + "    clabel(clabels{i-2}); %title(pd, 'Interpreter', 'None');" + Environment.NewLine;
@@ -744,16 +746,16 @@ namespace BeamControlScalingLaw
 
         /// <summary>
         /// Returns the local time formatted as two-digit year, month and day, an underscore, then
-        /// hour, minute and second. hh is the 12-hour clock hour and there is no AM/PM marker. Any
-        /// exception is returned as message text instead of being thrown, so callers always receive
-        /// a string.
+        /// hour, minute and second. HH is the 24-hour clock hour, so the strings sort in time
+        /// order. Any exception is returned as message text instead of being thrown, so callers
+        /// always receive a string.
         /// </summary>
         private string DateTimeString()
         {
             try
             {
                 DateTime dt1 = DateTime.Now;
-                return dt1.ToString("yyMMdd_hhmmss");
+                return dt1.ToString("yyMMdd_HHmmss");
 
             }
             catch (Exception ex)

@@ -118,10 +118,10 @@ namespace BeamControlScalingLaw
 					System.Environment.NewLine + "Results", "Heading 1", WdParagraphAlignment.wdAlignParagraphCenter, 
 					false, false);
 				ListView.ListViewItemCollection items = lvResults.Items;
-				// The column count comes from the second row (items[1]), so with fewer than two
-				// rows this throws and the catch below shows the message. Rows shorter than that
-				// leave null cells; longer rows would overflow the array.
-				int itemCount = items[1].SubItems.Count;
+				// The column count is the widest row's, so shorter rows, such as section
+				// headers, leave null cells.
+				int itemCount = 0;
+				foreach (ListViewItem item in items) itemCount = Math.Max(itemCount, item.SubItems.Count);
 				string[,] results = new string[items.Count, itemCount];
 				for (int ii = 0; ii < items.Count; ii++)
 				{
@@ -161,8 +161,20 @@ namespace BeamControlScalingLaw
 					cbProfile.SelectedIndex = a.profile;
 					return;
 				}
-				// Each CSV line gives one row, with column 0 as z and column 1 as Cn2.
-				double[,] cn2 = PELBEDOR.Common.Utility.CSV.FromCSV2D(PELBEDOR.Common.Utility.CSV.FromFile(openFileDialog1.FileName));
+				// Each CSV line gives one row, with column 0 as z and column 1 as Cn2. A file that
+				// can't be read or has fewer than two columns is reported and the selection reverts.
+				double[,] cn2;
+				try
+				{
+					cn2 = PELBEDOR.Common.Utility.CSV.FromCSV2D(PELBEDOR.Common.Utility.CSV.FromFile(openFileDialog1.FileName));
+					if (cn2.GetLength(1) < 2) throw new Exception("Each line needs z and Cn2.");
+				}
+				catch (Exception ex)
+				{
+					MessageBox.Show(ex.Message);
+					cbProfile.SelectedIndex = a.profile;
+					return;
+				}
 				// Files with fewer than five rows are rejected, and the selection reverts so a
 				// keeps its previous profile.
 				if (cn2.GetLength(0) < 5)

@@ -17,6 +17,7 @@ using System.Windows.Forms;
 using ZedGraph;
 using CommonTypes;
 using System.IO;
+using System.Globalization;
 
 using System.Net;
 
@@ -377,6 +378,7 @@ namespace BeamControlScalingLaw
                 string Browser_Registry_Path = @"SOFTWARE\Wow6432Node\Microsoft\Internet Explorer\MAIN\FeatureControl\FEATURE_BROWSER_EMULATION";
                 string found = "";
                 RegistryKey rk_root = Registry.LocalMachine.OpenSubKey(Browser_Registry_Path, false);
+                rk_root?.Close();
 
                 RegistryKey key2 = Registry.LocalMachine.CreateSubKey(Browser_Registry_Path);
 
@@ -386,11 +388,13 @@ namespace BeamControlScalingLaw
                 found = Path.GetFileName(Environment.GetCommandLineArgs()[0]);
 
                 key2.SetValue(found, (int)11001, RegistryValueKind.DWord);
+                key2.Close();
 
                 // IE
 
                 Browser_Registry_Path = @"SOFTWARE\Microsoft\Internet Explorer\MAIN\FeatureControl\FEATURE_BROWSER_EMULATION";
                 rk_root = Registry.LocalMachine.OpenSubKey(Browser_Registry_Path, false);
+                rk_root?.Close();
 
                 // The same value is written again under the key path without Wow6432Node.
                 RegistryKey key3 = Registry.LocalMachine.CreateSubKey(Browser_Registry_Path);
@@ -398,6 +402,7 @@ namespace BeamControlScalingLaw
                 found = Path.GetFileName(Environment.GetCommandLineArgs()[0]);
 
                 key3.SetValue(found, (int)11001, RegistryValueKind.DWord);
+                key3.Close();
             }
             catch (Exception ex)
             {
@@ -411,12 +416,12 @@ namespace BeamControlScalingLaw
         #region old google map code
         /// <summary>
         /// Builds an interactive map address centred on the given point at zoom 15 and loads it
-        /// into both the WebBrowser and the Chromium view. The coordinates use double's default
-        /// formatting for the current culture.
+        /// into both the WebBrowser and the Chromium view. The coordinates are written with a
+        /// decimal point whatever the current culture.
         /// </summary>
         private void getMap(double latitude, double longitude)
         {
-            string src = "https://www.google.com/maps/@" + latitude + "," + longitude + ",15z";
+            string src = "https://www.google.com/maps/@" + latitude.ToString(CultureInfo.InvariantCulture) + "," + longitude.ToString(CultureInfo.InvariantCulture) + ",15z";
             webBrowser1.Navigate(src);
             cwbMap.Load(src);
         }
@@ -477,7 +482,7 @@ namespace BeamControlScalingLaw
 
                 // src is then reassigned to the interactive map view centred on the first point at
                 // zoom 17. That address is the one both browsers load.
-                src = "https://www.google.com/maps/@" + lat1.ToString() + "," + long1.ToString() + ",17z";
+                src = "https://www.google.com/maps/@" + lat1.ToString(CultureInfo.InvariantCulture) + "," + long1.ToString(CultureInfo.InvariantCulture) + ",17z";
                 cwbMap.Load(src);
 
                 webBrowser1.Navigate(src);
@@ -577,7 +582,7 @@ namespace BeamControlScalingLaw
 
                 // Same longitude-as-x and latitude-as-y query as the HTTPS lookups, but sent to a
                 // plain http address.
-                string query = "http://nationalmap.gov/epqs/pqs.php?x=" + longitude.ToString() + "&y=" + latitude.ToString() + "&units=Meters&output=xml";
+                string query = "http://nationalmap.gov/epqs/pqs.php?x=" + longitude.ToString(CultureInfo.InvariantCulture) + "&y=" + latitude.ToString(CultureInfo.InvariantCulture) + "&units=Meters&output=xml";
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(new Uri(query));
 
                 // With KeepAlive false, the connection is closed after this reply instead of being
@@ -597,11 +602,11 @@ namespace BeamControlScalingLaw
                 temp[1] = "</Elevation>";
 
                 // The same tag split as the other lookups: index 1 holds the text between
-                // <Elevation> and </Elevation>.
+                // <Elevation> and </Elevation>, a number with a decimal point.
                 elevParse = pageText.Split(temp, StringSplitOptions.RemoveEmptyEntries);
                 try
                 {
-                    altitude = Double.Parse(elevParse[1]);
+                    altitude = Double.Parse(elevParse[1], CultureInfo.InvariantCulture);
                 }
                 catch
                 {

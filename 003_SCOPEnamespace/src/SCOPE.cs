@@ -249,7 +249,7 @@ namespace SCOPE_namespace
             else if (profile == 2)
             {
                 if (h < 1230)
-                    cn2 = Math.Pow(10, 0);
+                    cn2 = Math.Pow(10, -14);
                 else if (h < 2130)
                     cn2 = Math.Pow(10, -10.7025 - 4.3507 * (h / 1000.0) + 0.8141 * Math.Pow(h / 1000.0, 2));
                 else if (h < 10340)
@@ -377,7 +377,7 @@ namespace SCOPE_namespace
             dxy1_sph = wavelength * z / (2.0 * a2);
             dxy2_sph = wavelength * z / (2.0 * a3);
             nxy_min_sph = a2 / dxy1_sph + a3 / dxy2_sph;
-            nxy_sph = Math.Pow(2, (int)(Math.Log(nxy_min) / Math.Log(2.0) + 1.0));
+            nxy_sph = Math.Pow(2, (int)(Math.Log(nxy_min_sph) / Math.Log(2.0) + 1.0));
         }
 
         /// <summary>
@@ -415,10 +415,10 @@ namespace SCOPE_namespace
             //s_x = 1.22 * a * z * lambda / (z) * 1/(1+1.07 * (k a^2/4z))
             double nu = Math.Pow(1.0 + 1.07 * (k * Dap * Dap / 4.0 / slantLength), -1);
 
-            sI2 = nu * (Math.Exp(4.0f * sR2) - 1.0);
-
             Rytov = A * sum;
             sR2 = Rytov;
+
+            sI2 = nu * (Math.Exp(4.0f * sR2) - 1.0);
         }
 
         /// <summary>
@@ -624,7 +624,7 @@ namespace SCOPE_namespace
 
             var N0 = GetAirRefractiveIndex(wavelengthBeacon, 300, 1.0);
             double sigma_cs = 1.47e-9;//Based on N2 and O2
-            var crossSection = 8.3775804095727813 * Math.Pow(2 * Math.PI / wavelengthBeacon, 4) * Math.Pow((N0 * N0 - 1.0) / (N0 * N0 - 2.0), 2) * Math.Pow(sigma_cs, 6);
+            var crossSection = 8.3775804095727813 * Math.Pow(2 * Math.PI / wavelengthBeacon, 4) * Math.Pow((N0 * N0 - 1.0) / (N0 * N0 + 2.0), 2) * Math.Pow(sigma_cs, 6);
 
             //Atmospheric density
             double rho_0 = 1; //Density at sea level: kg/m^3
@@ -805,14 +805,14 @@ namespace SCOPE_namespace
         /// <summary>
         /// This implements the Edlén equation.
         /// </summary>
-        /// <param name="wavelength"></param>
+        /// <param name="wavelength">in meters</param>
         /// <param name="TemperatureKelvin"></param>
         /// <param name="pressureAtm"></param>
         /// <returns></returns>
         public double GetAirRefractiveIndex(double wavelength, double TemperatureKelvin, double pressureAtm)
         {
-            double n1 = 8342.1 + 2406030.0 / (130.0 - Math.Pow(wavelength, -2))
-                                + 15996.0 / (38.9 - Math.Pow(wavelength, -2));
+            double n1 = 8342.1 + 2406030.0 / (130.0 - Math.Pow(wavelength * 1e6, -2))
+                                + 15996.0 / (38.9 - Math.Pow(wavelength * 1e6, -2));
             n1 = 1 + n1 / 1.0e8;
 
             double tCelsius = TemperatureKelvin - 273.15;
@@ -867,7 +867,8 @@ namespace SCOPE_namespace
             IAStroke90p = (Math.Sqrt(a2IAS90p * Math.Pow(rs / r0, 5.0 / 3.0))) / 2.0 / Math.PI * (1e-9 * conv_formula);
 
             double fClosedLoop = 20.0 * this.fAO3dB;
-            double tau_0_90p = Vw / fClosedLoop;
+            double vWind = Vw < 0 ? BuftonWindVelocity(5, h1) : Vw;//Bufton wind at the platform when Vw < 0
+            double tau_0_90p = vWind / fClosedLoop;
             dpdt90p = (Math.Sqrt(a2IAS90p * Math.Pow(tau_0_90p / r0, 5.0 / 3.0))) * (fClosedLoop) / 2.0 / Math.PI * (1e-9 * conv_formula); //nm/s WFE
 
             //Upper limit that PZT actuators can move
@@ -883,7 +884,7 @@ namespace SCOPE_namespace
             double P0 = 1.01325e5;
             double R = 286.9022869022869;
             double rho0 = P0 / R / T0;
-            var Lrz = 8342.1 + 2406030.0 / (130.0 - Math.Pow(this.wavelength, -2)) + 15996.0 / (38.9 - Math.Pow(this.wavelength, -2));
+            var Lrz = 8342.1 + 2406030.0 / (130.0 - Math.Pow(this.wavelength * 1e6, -2)) + 15996.0 / (38.9 - Math.Pow(this.wavelength * 1e6, -2));
             Lrz = 1.0 + Lrz / 1.0e8;
             double Tcelsius = T0 - 273.15;
             double pressure = 1.0;
@@ -892,7 +893,7 @@ namespace SCOPE_namespace
             var a = Math.Pow(this.z * this.Dap / 2.0 * wavelength / Math.PI, 0.3333);
             var k = 2.0 * Math.PI / this.wavelength;
             double alpha_pp = 1e-6;
-            var DeltaT = -4.0 * Math.Sqrt(2.0) * this.PowerWatts * refrac_calc * k * alpha_pp * this.zSlant / (2.0 * rho0 * cp * this.Vw * a);
+            var DeltaT = -4.0 * Math.Sqrt(2.0) * this.PowerWatts * refrac_calc * k * alpha_pp * this.zSlant / (2.0 * rho0 * cp * vWind * a);
             var S_4 = this.Nact;
             double defocus = 0.0;
             s2fit = KAPPA * Math.Pow(rs / r0, 5.0 / 3.0);

@@ -52,7 +52,7 @@ namespace PELBEDOR.Common.Utility
             string[,] final = new string[parsedData.Count, maxLength];
             for (int i = 0; i < final.GetLength(0); ++i)
             {
-                for (int j = 0; j < final.GetLength(1); ++j) final[i, j] = parsedData[i][j];
+                for (int j = 0; j < parsedData[i].Length; ++j) final[i, j] = parsedData[i][j];
             }
 
             return final;
@@ -185,7 +185,7 @@ namespace PELBEDOR.Common.Utility
                         dgv.Columns.Add(cells[j], cells[j]);
                         dgv.Columns[j].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
                     }
-                    dgv.Rows.Add(lines.Length);
+                    if (lines.Length > 1) dgv.Rows.Add(lines.Length - 1);
                 }
                 else
                 {
@@ -202,7 +202,7 @@ namespace PELBEDOR.Common.Utility
         // Convert a 1D array to CSV
         public static string ToCSV(double[] d)
         {
-            if (d == null) return "";
+            if (d == null || d.Length == 0) return "";
             StringBuilder sb = new StringBuilder();
             sb.Append((d)[0]);
             for (int i = 1; i < d.Length; i++)
@@ -212,7 +212,7 @@ namespace PELBEDOR.Common.Utility
         }
         public static string ToCSV(float[] d)
         {
-            if (d == null) return "";
+            if (d == null || d.Length == 0) return "";
             StringBuilder sb = new StringBuilder();
             sb.Append((d)[0]);
             for (int i = 1; i < d.Length; i++)
@@ -229,10 +229,10 @@ namespace PELBEDOR.Common.Utility
             StringBuilder sb = new StringBuilder();
             for (int row = 0; row < d.Count; ++row)
             {
-                for (int col = 0; col < d[0].Length; ++col)
+                for (int col = 0; col < d[row].Length; ++col)
                 {
                     sb.Append((d)[row][col].ToString());
-                    if (col != d[0].Length - 1) sb.Append(",");
+                    if (col != d[row].Length - 1) sb.Append(",");
                 }
                 sb.AppendLine();
             }
@@ -245,10 +245,10 @@ namespace PELBEDOR.Common.Utility
             StringBuilder sb = new StringBuilder();
             for (int row = 0; row < d.Count; ++row)
             {
-                for (int col = 0; col < d[0].Length; ++col)
+                for (int col = 0; col < d[row].Length; ++col)
                 {
                     sb.Append((d)[row][col].ToString());
-                    if (col != d[0].Length - 1) sb.Append(",");
+                    if (col != d[row].Length - 1) sb.Append(",");
                 }
                 sb.AppendLine();
             }
@@ -405,7 +405,7 @@ namespace PELBEDOR.Common.Utility
             // convert array
             results = new double[maxCols, minCols];
             for (int x = 0; x < maxCols; x++)
-                for (int y = 0; y < minCols; y++)
+                for (int y = 0; y < rawresult[x].Length; y++)
                     results[x, y] = rawresult[x][y];
 
             return results;
@@ -425,7 +425,7 @@ namespace PELBEDOR.Common.Utility
                 string[] cells = lines[x].Split(new char[] { ',' });
                 if (x == headerLines)
                 {
-                    results = new string[maxCols, cells.Length];
+                    results = new string[maxCols - headerLines, lines.Skip(headerLines).Max(l => l.Split(',').Length)];
                 }
 
                 for (int y = 0; y < cells.Length; y++)

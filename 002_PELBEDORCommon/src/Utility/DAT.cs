@@ -79,7 +79,7 @@ namespace PELBEDOR.Common.Utility
             }
 
             // Open file
-            wrFile = File.OpenWrite(filePathWithName);
+            wrFile = File.Create(filePathWithName);
 
             // Write version
             if (wrVersion >= 2)
@@ -117,7 +117,7 @@ namespace PELBEDOR.Common.Utility
         public double GetTime()
         {
             DateTime now = DateTime.Now;
-            if (wrFrameid == 0)
+            if (wrFrameid == 0 && !wrExplicitFrameTime)
             {
                 wrFirstFrameTime = now;
             }
@@ -132,20 +132,23 @@ namespace PELBEDOR.Common.Utility
         public void LogImage(float[,] image, int width, int height, double timestampSecs)
         {
             // Resize array if necessary
-            int sz = width * height;
+            int bpp = Math.Abs(wrBitdepth) > 8 ? 2 : 1;
+            int sz = width * height * bpp;
             if (wrImg.Length < sz)
             {
                 wrImg = new byte[sz];
             }
 
-            // Convert frame from float to byte
+            // Convert frame from float to byte, or to two little-endian bytes above 8 bits
             int dst = 0;
             for (int y = 0; y < height; y++)
             {
                 for (int x = 0; x < width; x++)
                 {
-                    wrImg[dst] = (byte)(image[x, y] * 255.0);
+                    int v = (int)(image[x, y] * (bpp == 2 ? Math.Pow(2, Math.Abs(wrBitdepth)) - 1 : 255.0));
+                    wrImg[dst] = (byte)v;
                     dst++;
+                    if (bpp == 2) wrImg[dst++] = (byte)(v >> 8);
                 }
             }
 
@@ -159,13 +162,14 @@ namespace PELBEDOR.Common.Utility
         public void LogImage(byte[,] image, int width, int height, double timestampSecs)
         {
             // Resize array if necessary
-            int sz = width * height;
+            int bpp = Math.Abs(wrBitdepth) > 8 ? 2 : 1;
+            int sz = width * height * bpp;
             if (wrData.Length < sz)
             {
                 wrData = new byte[sz];
             }
 
-            // Copy frame into byte array
+            // Copy frame into byte array, with a zero high byte above 8 bits
             int dst = 0;
             for (int y = 0; y < height; y++)
             {
@@ -173,6 +177,7 @@ namespace PELBEDOR.Common.Utility
                 {
                     wrData[dst] = image[x, y];
                     dst++;
+                    if (bpp == 2) wrData[dst++] = 0;
                 }
             }
 
@@ -185,8 +190,8 @@ namespace PELBEDOR.Common.Utility
         }
         public void LogImage(byte[] image, int width, int height, double timestampSecs, int mode = 0)
         {
-            // Resize array if necessary
-            int sz = width * height;
+            // Resize array if necessary; above 8 bits each pixel takes two bytes
+            int sz = width * height * (Math.Abs(wrBitdepth) > 8 ? 2 : 1);
             int dst = 0;
             if (wrData.Length < sz)
                 wrData = new byte[sz];
@@ -240,6 +245,7 @@ namespace PELBEDOR.Common.Utility
             try
             {
                 // Open DAT File for Reading
+                if (rdFile != null) rdFile.Close();
                 rdFile = new BinaryReader(File.Open(filePathWithName, FileMode.Open));
                 rdVersion = rdFile.ReadDouble();
 
@@ -275,6 +281,8 @@ namespace PELBEDOR.Common.Utility
                     rdMaxValue = 65535;
                     if (rdVersion >= 3) rdMaxValue = (float)Math.Pow(2, Math.Abs(rdBitdepth)) - 1;
                 }
+                // Bit depth is not stored before version 3: take it from the bytes per pixel
+                if (rdVersion < 3) rdBitdepth = pix_size == 2.0 ? 16 : 8;
 
                 // Calculate # of frames in the file based on file size
                 FileInfo fi = new FileInfo(filePathWithName);
@@ -287,13 +295,14 @@ namespace PELBEDOR.Common.Utility
                 if (rdVersion == 2) rdStartOffset = 8;      // skip over version #
                 if (rdVersion == 3) rdStartOffset = 12;     // skip over version # and bit depth
 
-                // Return the bitdepth and count
+                // Return the bitdepth and count, reading from the first frame on
+                rdFrameid = 0;
                 bitdepth = rdBitdepth;
                 count = rdFrameCnt;
             }
             catch (Exception e)
             {
-                if (rdFile != null) rdFile.Close();
+                if (rdFile != null) { rdFile.Close(); rdFile = null; }
                 if (e is DirectoryNotFoundException || e is FileNotFoundException ||
                     e is UnauthorizedAccessException || e is IOException)
                 {
@@ -418,7 +427,7 @@ namespace PELBEDOR.Common.Utility
             }
             catch (Exception e)
             {
-                if (rdFile != null) rdFile.Close();
+                if (rdFile != null) { rdFile.Close(); rdFile = null; }
                 Console.WriteLine(e);
                 throw e;
             }

@@ -181,14 +181,14 @@ namespace PELBEDOR.Common.Utility
         
         public int FindXIndex(double xpos)
         {
-            int i = (int)(( xpos+nx*dx/2.0 )/dx+.5);
+            int i = (int)(( xpos+nx/2*dx )/dx+.5);
             if (i < 0) i = 0;
             if (i >= nx) i = nx - 1;
             return i;
         }
         public int FindYIndex(double ypos)
         {
-            int j = (int)(( ypos+ny*dy/2.0 )/dy+.5);
+            int j = (int)(( ypos+ny/2*dy )/dy+.5);
             if (j < 0) j = 0;
             if (j >= ny) j = ny - 1;
             return j;
@@ -298,7 +298,7 @@ namespace PELBEDOR.Common.Utility
                 {
                     if (j <= _ny / 2 - 1) ky = j;
                     else ky = j - _ny;
-                    ky *= dk;
+                    ky *= 1.0 / (1.0*_ny * _dy);
                     ksq = kx * kx + ky * ky;
                     ret.data[i, j] = (double)(e * ksq);
                 }

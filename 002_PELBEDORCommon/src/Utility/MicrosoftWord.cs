@@ -94,7 +94,7 @@ namespace PELBEDOR.Common.Utility
 	        //insert other rows
             for (int i = 0; i < nRows; i++)
             {
-                for (int j = 0; j < nCols; j++)
+                for (int j = 0; j < data[i].Count; j++)
                 {
                     oAddTable_newparagraph.Rows[i + 2].Cells[j + 1].Range.Text = data[i][j];
                 }
@@ -324,7 +324,7 @@ namespace PELBEDOR.Common.Utility
                         }
                     }
                 }
-                for (int i = 0; i < nRows; i++)
+                for (int i = 0; i < table.GetLength(0); i++)
                 {
                     for (int j = 0; j < nCols; j++)
                     {
@@ -340,8 +340,9 @@ namespace PELBEDOR.Common.Utility
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
+                throw new Exception(ex.ToString());
             }
 
         }

@@ -199,6 +199,7 @@ namespace PELBEDOR.Common.Utility
                     System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(filename);
                     double ratio = (1.0 * (double)bmp.Width / (double)bmp.Height);
                     width = (float)(height * ratio);
+                    bmp.Dispose();
 
                     pptSlides[pptSlides.Count - 1].Shapes.AddPicture(filename, MsoTriState.msoFalse, MsoTriState.msoCTrue, 1f * 72f, 1.5f * 72f, width, height);
                 }
@@ -252,7 +253,7 @@ namespace PELBEDOR.Common.Utility
                 {
                     pptSlides.Add(1, Microsoft.Office.Interop.PowerPoint.PpSlideLayout.ppLayoutTitleOnly);
                 }
-                Slide tempSlide = pptSlides[pptSlides.Count - 1];
+                Slide tempSlide = pptSlides[Math.Max(pptSlides.Count - 1, 1)];
 
                 Presentation tempP = pptPresentations[1];
 
@@ -260,10 +261,10 @@ namespace PELBEDOR.Common.Utility
                 sh.Name = name;
                 sh.TextFrame.TextRange.Text = name;
             }
-            catch
-
-
-            { }
+            catch (Exception e)
+            {
+                throw new Exception("Error in PowerPoint:" + e.Message + Environment.NewLine);
+            }
 
         }
         public void DrawTriangle(float x1, float y1, float w, float h)
@@ -284,17 +285,17 @@ namespace PELBEDOR.Common.Utility
                 {
                     pptSlides.Add(1, Microsoft.Office.Interop.PowerPoint.PpSlideLayout.ppLayoutTitleOnly);
                 }
-                Slide tempSlide = pptSlides[pptSlides.Count - 1];
+                Slide tempSlide = pptSlides[Math.Max(pptSlides.Count - 1, 1)];
 
                 Presentation tempP = pptPresentations[1];
 
                 Microsoft.Office.Interop.PowerPoint.Shape sh = tempSlide.Shapes.AddShape(Microsoft.Office.Core.MsoAutoShapeType.msoShapeIsoscelesTriangle, x1, y1, w, h);
 
             }
-            catch
-
-
-            { }
+            catch (Exception e)
+            {
+                throw new Exception("Error in PowerPoint:" + e.Message + Environment.NewLine);
+            }
 
         }
 
@@ -316,7 +317,7 @@ namespace PELBEDOR.Common.Utility
                 {
                     pptSlides.Add(1, Microsoft.Office.Interop.PowerPoint.PpSlideLayout.ppLayoutTitleOnly);
                 }
-                Slide tempSlide = pptSlides[pptSlides.Count - 1];
+                Slide tempSlide = pptSlides[Math.Max(pptSlides.Count - 1, 1)];
 
                 Presentation tempP = pptPresentations[1];
 
@@ -331,10 +332,10 @@ namespace PELBEDOR.Common.Utility
                 sh.Line.ForeColor.RGB = System.Drawing.Color.Black.ToArgb();
             }
 
-            catch
-
-
-            { }
+            catch (Exception e)
+            {
+                throw new Exception("Error in PowerPoint:" + e.Message + Environment.NewLine);
+            }
 
         }
 
@@ -354,7 +355,7 @@ namespace PELBEDOR.Common.Utility
             {
                 pptSlides.Add(1, Microsoft.Office.Interop.PowerPoint.PpSlideLayout.ppLayoutTitleOnly);
             }
-            Slide tempSlide = pptSlides[pptSlides.Count - 1];
+            Slide tempSlide = pptSlides[Math.Max(pptSlides.Count - 1, 1)];
 
             Presentation tempP = pptPresentations[1];
 

@@ -55,6 +55,7 @@ namespace PELBEDOR.Common.Utility
                 g.FillRectangle(bsh, (float)(i * rw),0,(float)((i + 1)*rw), (float)bx.Height);
                 bsh.Dispose();
             }
+            g.Dispose();
         }
 
         private void InitColormap()
