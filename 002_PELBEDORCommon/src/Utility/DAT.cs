@@ -140,12 +140,13 @@ namespace PELBEDOR.Common.Utility
             }
 
             // Convert frame from float to byte, or to two little-endian bytes above 8 bits
+            double scale = bpp == 2 ? Math.Pow(2, Math.Abs(wrBitdepth)) - 1 : 255.0;
             int dst = 0;
             for (int y = 0; y < height; y++)
             {
                 for (int x = 0; x < width; x++)
                 {
-                    int v = (int)(image[x, y] * (bpp == 2 ? Math.Pow(2, Math.Abs(wrBitdepth)) - 1 : 255.0));
+                    int v = (int)(image[x, y] * scale);
                     wrImg[dst] = (byte)v;
                     dst++;
                     if (bpp == 2) wrImg[dst++] = (byte)(v >> 8);

@@ -286,6 +286,7 @@ namespace PELBEDOR.Common.Utility
         public static Grid QPF(int _nx, int _ny, double _dx, double _dy, double zeff, double wavelength)
         {
             double dk = 1.0 / (1.0*_nx * _dx);
+            double dky = 1.0 / (1.0*_ny * _dy);
             double e = wavelength * Math.PI * zeff;
             Grid ret = new Grid(_nx, _ny, _dx, _dy);
             double kx, ky,ksq;
@@ -298,7 +299,7 @@ namespace PELBEDOR.Common.Utility
                 {
                     if (j <= _ny / 2 - 1) ky = j;
                     else ky = j - _ny;
-                    ky *= 1.0 / (1.0*_ny * _dy);
+                    ky *= dky;
                     ksq = kx * kx + ky * ky;
                     ret.data[i, j] = (double)(e * ksq);
                 }
