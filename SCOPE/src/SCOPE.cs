@@ -156,7 +156,6 @@ namespace SCOPE_namespace
         /// <returns></returns>
         public string[] StringParametersCSV()
         {
-            var obj = (object)this;
             var fields = typeof(SCOPE).GetFields();
 
             string s = "";
@@ -166,7 +165,7 @@ namespace SCOPE_namespace
                 string valueStr = "";
                 try
                 {
-                    valueStr = fields[i].GetValue(obj).ToString();
+                    valueStr = fields[i].GetValue(this).ToString();
                 }
                 catch
                 {
@@ -195,19 +194,19 @@ namespace SCOPE_namespace
             double phi_1 = Math.PI / 2 + Math.Asin(z / 2.0 / (R + h1));
             double phi_2 = Math.PI / 2 - Math.Asin(z / 2.0 / (R + h2));
 
-            double x_times_1 = (R + h1) * Math.Cos(phi_1);
-            double y_times_1 = (R + h1) * Math.Sin(phi_1);
+            double x1 = (R + h1) * Math.Cos(phi_1);
+            double y1 = (R + h1) * Math.Sin(phi_1);
 
-            double x_times_2 = (R + h2) * Math.Cos(phi_2);
-            double y_times_2 = (R + h2) * Math.Sin(phi_2);
+            double x2 = (R + h2) * Math.Cos(phi_2);
+            double y2 = (R + h2) * Math.Sin(phi_2);
 
-            double m = (y_times_2 - y_times_1) / (x_times_2 - x_times_1);
-            double b = y_times_2 - m * x_times_2;
+            double m = (y2 - y1) / (x2 - x1);
+            double b = y2 - m * x2;
 
-            double dx = Math.Abs(x_times_2 - x_times_1);
+            double dx = Math.Abs(x2 - x1);
             double dl = dx / Length * dL;
 
-            double x = x_times_1 + dl;
+            double x = x1 + dl;
             double y = m * x + b;
             h = Math.Sqrt(x * x + y * y);
             h -= R;
@@ -330,10 +329,6 @@ namespace SCOPE_namespace
             double k = (2 * Math.PI) / wavelength;
             double IntHv = 0;
             double Int = 0;
-            double theta = 0;
-
-            theta = Math.Atan2(Math.Abs(h1 - h2), Math.Abs(z));
-
             IntHv = 2.91 * Math.Pow(k, 2);
 
             var slantLength = Math.Sqrt(z * z + Math.Pow(Math.Abs(h1 - h2), 2.0));
@@ -341,8 +336,6 @@ namespace SCOPE_namespace
 
             for (int i = 0; i < steps; i++)
             {
-                double x0 = h1;
-                double deltx = (h2 - h1) * i / (double)(steps - 1);
                 double Len = 1.0 * slantLength * i / (double)(steps - 1);
                 double h = EarthHeight(h1, h2, slantLength, Len);
                 double valcn2 = GetCn2(h, profile);
@@ -386,11 +379,10 @@ namespace SCOPE_namespace
         private void Calc_Rytov()
         {
             double sum = 0, cn2 = 0;
-            double Rytov = 0;
             double k = 2 * Math.PI / wavelength;
             double A = 0.5631 * Math.Pow(k, 7 / 6.0);
 
-            var slantLength = Math.Sqrt(z * z + Math.Pow(Math.Abs(h1 - h2), 2.0f));
+            var slantLength = Math.Sqrt(z * z + Math.Pow(Math.Abs(h1 - h2), 2.0));
             double cn2Avg = 0;
             double dl = 1.0 * slantLength / steps;
 
@@ -415,10 +407,9 @@ namespace SCOPE_namespace
             //s_x = 1.22 * a * z * lambda / (z) * 1/(1+1.07 * (k a^2/4z))
             double nu = Math.Pow(1.0 + 1.07 * (k * Dap * Dap / 4.0 / slantLength), -1);
 
-            Rytov = A * sum;
-            sR2 = Rytov;
+            sR2 = A * sum;
 
-            sI2 = nu * (Math.Exp(4.0f * sR2) - 1.0);
+            sI2 = nu * (Math.Exp(4.0 * sR2) - 1.0);
         }
 
         /// <summary>
@@ -432,15 +423,13 @@ namespace SCOPE_namespace
             double A = 0.423 * Math.Pow(k, 2);
             double len, h;
 
-            var slantLength = Math.Sqrt(z * z + Math.Pow(Math.Abs(h1 - h2), 2.0f));
+            var slantLength = Math.Sqrt(z * z + Math.Pow(Math.Abs(h1 - h2), 2.0));
             zSlant = slantLength;
-            double dl = 1.0f * slantLength / steps;
+            double dl = 1.0 * slantLength / steps;
             Cn2Avg = 0;
 
             for (int i = 0; i < steps; i++)
             {
-                double x0 = h1;
-                double deltx = (h2 - h1) * i / (double)(steps - 1);
                 len = 1.0 * slantLength * i / (double)(steps - 1);
                 h = EarthHeight(h1, h2, slantLength, len);
 
@@ -453,9 +442,9 @@ namespace SCOPE_namespace
                 sum3 += cn2 * dl;
             }
 
-            r0_sphWave_target = Math.Pow(A * sum2, -3.0 / 5.0);    // 目標:Spherical wave
+            r0_sphWave_target = Math.Pow(A * sum2, -3.0 / 5.0);    // Target:Spherical wave
             r0_sphWave_platform = Math.Pow(A * sum1, -3.0 / 5.0);  // Platform:Spherical wave
-            r0_planeWave = Math.Pow(A * sum3, -3.0 / 5.0);         // Platform & 目標:Plane wave
+            r0_planeWave = Math.Pow(A * sum3, -3.0 / 5.0);         // Platform & Target:Plane wave
 
             this.r0_sphWave_platform = r0_sphWave_platform;
             this.r0_sphWave_target = r0_sphWave_target;
@@ -471,7 +460,6 @@ namespace SCOPE_namespace
         {
             double Hv = 0;
             double sum = 0;
-            double k = 2 * Math.PI / wavelength;
             Hv = Math.Pow(wavelength, 6 / 5.0) * Math.Pow(19.77, -3.0 / 5.0);
 
             var slantLength = Math.Sqrt(z * z + Math.Pow(Math.Abs(h1 - h2), 2.0));
@@ -479,8 +467,6 @@ namespace SCOPE_namespace
 
             for (int i = 0; i < steps; i++)
             {
-                double x0 = h1;
-                double deltx = (h2 - h1) * i / (double)(steps - 1);
                 double Len = 1.0 * slantLength * i / (double)(steps - 1);
                 double h = EarthHeight(h1, h2, slantLength, Len);
                 double valcn2 = GetCn2(h, profile);
@@ -500,12 +486,7 @@ namespace SCOPE_namespace
         /// <returns></returns>
         private double Calc_fG()
         {
-            double Hv = 0, sum = 0, sumP = 0, sumT = 0, fLow = 0;
-            double k = 2 * Math.PI / wavelength;
-            double theta = 0;
-
-            theta = Math.Atan2(Math.Abs(h1 - h2), Math.Abs(z));
-
+            double Hv = 0, sum = 0, sumP = 0, sumT = 0, windTerm = 0;
             Hv = 2.31 * Math.Pow(wavelength, -6 / 5.0);
 
             var slantLength = Math.Sqrt(z * z + Math.Pow(Math.Abs(h1 - h2), 2.0));
@@ -513,16 +494,14 @@ namespace SCOPE_namespace
 
             for (int i = 0; i < steps; i++)
             {
-                double x0 = h1;
-                double deltx = (h2 - h1) * i / (double)(steps - 1);
                 double len = 1.0 * slantLength * i / (double)(steps - 1);
                 double h = EarthHeight(h1, h2, slantLength, len);
                 double valcn2 = GetCn2(h, profile);
 
-                fLow = Math.Pow(GetWindVelocity(len), 5.0 / 3.0);
-                sum += fLow * valcn2 * dl;
-                sumP += fLow * valcn2 * dl * Math.Pow(len / slantLength, 5 / 3.0);
-                sumT += fLow * valcn2 * dl * Math.Pow(Math.Abs((slantLength - len) / slantLength), 5 / 3.0);
+                windTerm = Math.Pow(GetWindVelocity(len), 5.0 / 3.0);
+                sum += windTerm * valcn2 * dl;
+                sumP += windTerm * valcn2 * dl * Math.Pow(len / slantLength, 5 / 3.0);
+                sumT += windTerm * valcn2 * dl * Math.Pow(Math.Abs((slantLength - len) / slantLength), 5 / 3.0);
 
             }
 
@@ -540,11 +519,6 @@ namespace SCOPE_namespace
         private double Calc_TylerFreq()
         {
             double Hv = 0, sum = 0;
-            double k = 2 * Math.PI / wavelength;
-            double theta = 0;
-
-            theta = Math.Atan2(Math.Abs(h1 - h2), Math.Abs(z));
-
             Hv = 0.331 * Math.Pow(this.Dap, -1.0 / 6.0) / (wavelength);
 
             var slantLength = Math.Sqrt(z * z + Math.Pow(Math.Abs(h1 - h2), 2.0));
@@ -552,14 +526,12 @@ namespace SCOPE_namespace
 
             for (int i = 0; i < steps; i++)
             {
-                double x0 = h1;
-                double deltx = (h2 - h1) * i / (double)(steps - 1);
                 double len = 1.0 * slantLength * i / (double)(steps - 1);
                 double h = EarthHeight(h1, h2, slantLength, len);
                 double valcn2 = GetCn2(h, profile);
 
-                double fTrein = Math.Pow(GetWindVelocity(len), 2);
-                sum += fTrein * valcn2 * dl;
+                double windTerm = Math.Pow(GetWindVelocity(len), 2);
+                sum += windTerm * valcn2 * dl;
             }
 
             this.fT = Hv * Math.Sqrt(sum);
@@ -575,15 +547,12 @@ namespace SCOPE_namespace
         {
 
             double k = 2 * Math.PI / wavelength;
-            double h = (h1 + h2) / 2.0;//in meters
 
             var slantLength = Math.Sqrt(z * z + Math.Pow(Math.Abs(h1 - h2), 2.0));
             double Integration = 0;
             double dl = 0.01;
             for (double x = 0; x < 1; x += dl)
             {
-                double x0 = h1;
-                double deltx = (h2 - h1);
                 double len = 1.0 * slantLength * x;
                 double heightEarth = EarthHeight(h1, h2, slantLength, len);
 
@@ -636,8 +605,8 @@ namespace SCOPE_namespace
             double density = rho_0 * Math.Exp((-g * M_mol * beaconHeight) / (R_gas_constant * T));
 
             //Air molecules per cubic meter
-            double avagadro = 2.0e25;
-            double concentration = avagadro * density;
+            double moleculesPerKg = 2.0e25;
+            double concentration = moleculesPerKg * density;
 
             RayleighScatteringPerMeter = concentration * crossSection;
 
@@ -684,7 +653,6 @@ namespace SCOPE_namespace
             WFS_SNR1 = npix_exp / totalNoise;
 
             //std errors
-            sWFS21 = 0;
             double detectors1D = 0;
             sWFS21 = 2.0 * Math.PI * Math.Sqrt(Math.Pow(0.1875, 2) + Math.Pow(detectors1D / 8.0, 2)) / WFS_SNR1;
         }
@@ -887,8 +855,6 @@ namespace SCOPE_namespace
             var Lrz = 8342.1 + 2406030.0 / (130.0 - Math.Pow(this.wavelength * 1e6, -2)) + 15996.0 / (38.9 - Math.Pow(this.wavelength * 1e6, -2));
             Lrz = 1.0 + Lrz / 1.0e8;
             double Tcelsius = T0 - 273.15;
-            double pressure = 1.0;
-            double dn_dT = GetAirRefractiveIndex(this.wavelength, T0, pressure);
             var refrac_calc = -1.0549 * (Lrz - 1.0) * 0.00366 / Math.Pow(0.00366 * Tcelsius + 1.0, 2.0);
             var a = Math.Pow(this.z * this.Dap / 2.0 * wavelength / Math.PI, 0.3333);
             var k = 2.0 * Math.PI / this.wavelength;
@@ -941,13 +907,6 @@ namespace SCOPE_namespace
             ResolutionUncompensated = 1.22 * (wavelength / (r0 / 1.0));
 
             //Resolution using removed WFE
-            double residualWFE = this.WFE_AOcomp;
-            double residualTilt = Math.Sqrt(this.a2TiltTemporal);
-            double SR_tilt = CalculateStrehl(residualWFE, this.strehlType)
-    / (1 + Math.Pow(2.22 * residualTilt * Dap / this.wavelength, 2.0));
-            double SR_OTF = (1 - CalculateStrehl(residualWFE, this.strehlType)) / (1 + Math.Pow(Dap / r0, 2.0));
-
-
             double idealDiameter = Dap / Math.Pow(AOVariance / 0.134, 3.0 / 5.0);
             //Impact due to Cn2, etc.
             ResolutionCompensated = 1.22 * (wavelength / (idealDiameter / 1.0));
