@@ -1,7 +1,7 @@
 // Stand-in for Microsoft PowerPoint and the rest of its interop types
 // (Microsoft.Office.Interop.PowerPoint, Microsoft.Office.Core), which neither this machine nor any
 // package registry here has. It implements the interfaces declared under
-// 002_PELBEDORCommon/src/Microsoft/ and adds the types that PELBEDOR.Common.Utility.PPT calls.
+// PELBEDOR.Common/src/Microsoft/ and adds the types that PELBEDOR.Common.Utility.PPT calls.
 // Every Application shares one running PowerPoint, as the real program does. Text wraps at a fixed
 // character width and line height, so a table grows with its rows and with narrower columns.
 using System;
