@@ -13,7 +13,7 @@ namespace PELBEDOR.Common.Camera
 
         #endregion
 
-        #region - Construstor / Destructor -
+        #region - Constructor / Destructor -
 
         public PELBEDORCamInfo(string name, string description, CameraType type, int deviceNumber)
         {

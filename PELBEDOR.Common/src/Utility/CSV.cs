@@ -385,15 +385,15 @@ namespace PELBEDOR.Common.Utility
             // split lines
             string[] lines = d.Split(new string[] { "\n", "\r" }, StringSplitOptions.RemoveEmptyEntries);
             double[][] rawresult = new double[lines.Length][];
-            int minCols = 0;
-            int maxCols = lines.Length;
+            int nCols = 0;
+            int nRows = lines.Length;
 
             // split columns
-            for (int x = 0; x < maxCols; x++)
+            for (int x = 0; x < nRows; x++)
             {
                 string[] cells = lines[x].Split(new char[] { ',' });
                 rawresult[x] = new double[cells.Length];
-                if (cells.Length > minCols) minCols = cells.Length;
+                if (cells.Length > nCols) nCols = cells.Length;
 
                 for (int y = 0; y < cells.Length; y++)
                 {
@@ -403,8 +403,8 @@ namespace PELBEDOR.Common.Utility
             }
 
             // convert array
-            results = new double[maxCols, minCols];
-            for (int x = 0; x < maxCols; x++)
+            results = new double[nRows, nCols];
+            for (int x = 0; x < nRows; x++)
                 for (int y = 0; y < rawresult[x].Length; y++)
                     results[x, y] = rawresult[x][y];
 
@@ -420,12 +420,12 @@ namespace PELBEDOR.Common.Utility
             string[] lines = d.Split(new string[] { "\n", "\r" }, StringSplitOptions.RemoveEmptyEntries);
 
             // split columns
-            for (int x = headerLines, maxCols = lines.Length; x < maxCols; x++)
+            for (int x = headerLines, nRows = lines.Length; x < nRows; x++)
             {
                 string[] cells = lines[x].Split(new char[] { ',' });
                 if (x == headerLines)
                 {
-                    results = new string[maxCols - headerLines, lines.Skip(headerLines).Max(l => l.Split(',').Length)];
+                    results = new string[nRows - headerLines, lines.Skip(headerLines).Max(l => l.Split(',').Length)];
                 }
 
                 for (int y = 0; y < cells.Length; y++)
@@ -442,13 +442,11 @@ namespace PELBEDOR.Common.Utility
             // split lines
             string[] lines = d.Split(new string[] { "\n" }, StringSplitOptions.RemoveEmptyEntries);
             double[][] rawresult = new double[lines.Length][];
-            int minCols = 0;
             // split columns
-            for (int x = 0, maxCols = lines.Length; x < maxCols; x++)
+            for (int x = 0, nRows = lines.Length; x < nRows; x++)
             {
                 string[] cells = lines[x].Split(new char[] { ',' });
                 rawresult[x] = new double[cells.Length];
-                if (cells.Length > minCols) minCols = cells.Length;
 
                 for (int y = 0; y < cells.Length; y++)
                 {
@@ -463,13 +461,11 @@ namespace PELBEDOR.Common.Utility
             // split lines
             string[] lines = d.Split(new string[] { "\n" }, StringSplitOptions.RemoveEmptyEntries);
             int[][] rawresult = new int[lines.Length][];
-            int minCols = 0;
             // split columns
-            for (int x = 0, maxCols = lines.Length; x < maxCols; x++)
+            for (int x = 0, nRows = lines.Length; x < nRows; x++)
             {
                 string[] cells = lines[x].Split(new char[] { ',' });
                 rawresult[x] = new int[cells.Length];
-                if (cells.Length > minCols) minCols = cells.Length;
 
                 for (int y = 0; y < cells.Length; y++)
                 {

@@ -13,11 +13,9 @@ namespace PELBEDOR.Common.Utility
         private int wrBitdepth;                                 // Bit depth to write
         private ulong wrFrameid = 0;                            // Frame ID for DAT log
         private byte[] wrImg = new byte[1];                     // Byte array for DAT log
-        private byte[] rdImg = new byte[1];                     // Byte array for DAT log
         private FileStream wrFile = null;                       // File to write
         private BinaryReader rdFile = null;                     // File to read
         private byte[] wrData = new byte[1];                    // Data array for write
-        private byte[] rdData = new byte[1];                    // Data array for read
         private DateTime wrFirstFrameTime = DateTime.Now;       // First frame time for DAT log
         private bool wrExplicitFrameTime = false;               // Flag to indicate whether explicit first frame time has been set or not
 
@@ -227,7 +225,7 @@ namespace PELBEDOR.Common.Utility
             wrFile.Write(BitConverter.GetBytes(height), 0, 4);
 
             // Write buffer length
-            wrFile.Write(BitConverter.GetBytes((int)sz), 0, 4);
+            wrFile.Write(BitConverter.GetBytes(sz), 0, 4);
 
             // Write buffer
             wrFile.Write(image, 0, sz);
@@ -262,7 +260,7 @@ namespace PELBEDOR.Common.Utility
                     rdBitdepth = rdFile.ReadInt32();
 
                 // Read Last FrameID stored
-                ulong tempFrameid = rdFile.ReadUInt64();
+                rdFile.ReadUInt64();
 
                 // Time was introduced in version 2.0
                 if (rdVersion >= 2)

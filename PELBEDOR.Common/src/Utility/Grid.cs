@@ -153,7 +153,6 @@ namespace PELBEDOR.Common.Utility
             int midx = (int)(rx / 2.0);
             int midy = (int)(ry / 2.0);
             double temp_dbl;
-            double[,] temp_res = new double[rx, ry];
 
             for (int i = 0; i < midx; i++)
                 for (int j = 0; j < midy; j++)
@@ -278,7 +277,7 @@ namespace PELBEDOR.Common.Utility
                 {
                     y = (j - _ny / 2) * _dy;
                     rsq = x * x + y * y;
-                    ret.data[i, j] = (double)(k * rsq);
+                    ret.data[i, j] = k * rsq;
                 }
             }
             return ret;
@@ -301,7 +300,7 @@ namespace PELBEDOR.Common.Utility
                     else ky = j - _ny;
                     ky *= dky;
                     ksq = kx * kx + ky * ky;
-                    ret.data[i, j] = (double)(e * ksq);
+                    ret.data[i, j] = e * ksq;
                 }
             }
             return ret;

@@ -57,7 +57,6 @@ namespace PELBEDOR.Common.Utility
         {
             object oMissing = System.Reflection.Missing.Value;
             object oStyleHeading1 = "Heading 1";
-            object olocationOffsetEnd = "Normal";
 
             int nRows = data.Count;
             int nCols=0;
@@ -109,7 +108,6 @@ namespace PELBEDOR.Common.Utility
         {
             object oMissing = System.Reflection.Missing.Value;
             object oStyleHeading1 = "Heading 1";
-            object olocationOffsetEnd = "Normal";
 
             int nRows = prop.Count;
 
@@ -280,7 +278,6 @@ namespace PELBEDOR.Common.Utility
                 int nCols = table.GetLength(1);
                 object oMissing = System.Reflection.Missing.Value;
                 object oStyleHeading1 = "Heading 1";
-                object olocationOffsetEnd = "Normal";
 
                 Paragraph oPara1;
                 oPara1 = d.Content.Paragraphs.Add(ref oMissing);

@@ -19,7 +19,7 @@ namespace PELBEDOR.Common.Utility
             {
                 oPPT = new Microsoft.Office.Interop.PowerPoint.Application();
             }
-            catch (Exception e)
+            catch (Exception)
             {
 
                 oPPT = null;
@@ -255,8 +255,6 @@ namespace PELBEDOR.Common.Utility
                 }
                 Slide tempSlide = pptSlides[Math.Max(pptSlides.Count - 1, 1)];
 
-                Presentation tempP = pptPresentations[1];
-
                 Microsoft.Office.Interop.PowerPoint.Shape sh = tempSlide.Shapes.AddShape(Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle, x1, y1, w, h);
                 sh.Name = name;
                 sh.TextFrame.TextRange.Text = name;
@@ -287,9 +285,7 @@ namespace PELBEDOR.Common.Utility
                 }
                 Slide tempSlide = pptSlides[Math.Max(pptSlides.Count - 1, 1)];
 
-                Presentation tempP = pptPresentations[1];
-
-                Microsoft.Office.Interop.PowerPoint.Shape sh = tempSlide.Shapes.AddShape(Microsoft.Office.Core.MsoAutoShapeType.msoShapeIsoscelesTriangle, x1, y1, w, h);
+                tempSlide.Shapes.AddShape(Microsoft.Office.Core.MsoAutoShapeType.msoShapeIsoscelesTriangle, x1, y1, w, h);
 
             }
             catch (Exception e)
@@ -318,8 +314,6 @@ namespace PELBEDOR.Common.Utility
                     pptSlides.Add(1, Microsoft.Office.Interop.PowerPoint.PpSlideLayout.ppLayoutTitleOnly);
                 }
                 Slide tempSlide = pptSlides[Math.Max(pptSlides.Count - 1, 1)];
-
-                Presentation tempP = pptPresentations[1];
 
 
                 Microsoft.Office.Interop.PowerPoint.Shape sh = tempSlide.Shapes.AddLine(x1, y1, x2, y2);
@@ -418,8 +412,6 @@ namespace PELBEDOR.Common.Utility
             float twindow = t2.Width;
             for (int j = 0; j < t.Columns.Count - 1; j++)
             {
-                List<int> linestowrap = new List<int>();
-
                 for (int k = 0; k < 100; k++)
                 {
                     float h = t2.Height;
@@ -462,9 +454,7 @@ namespace PELBEDOR.Common.Utility
                 bool noprobfound = false;
                 for (int j = 0; j < t.Columns.Count - 1; j++)
                 {
-                    List<int> linestowrap = new List<int>();
-
-                    for (int k = 0; k < 10; k++)
+                        for (int k = 0; k < 10; k++)
                     {
                         bool problem = false;
 
@@ -478,11 +468,7 @@ namespace PELBEDOR.Common.Utility
                         if (problem)
                         {
                             noprobfound = true;
-                            float h = t2.Height;
                             t.Columns[j + 1].Width += ecol;
-                            List<float> wids = new List<float>();
-
-
                             t2.Width = twindow;
                         }
                         else
