@@ -28,7 +28,7 @@ namespace Tests
                 Assert.True(cn2.Enabled);
                 cn2.Value = -13;
                 Assert.Equal("1.00e-13", Get<TextBox>(f, "tbCn2Val").Text);
-                Assert.Equal(1.0, Get<SCOPE>(f, "a").Cn2Avg / 1e-13, 12);
+                Assert.Equal(1.0, Get<SCOPE>(f, "scope").Cn2Avg / 1e-13, 12);
                 Assert.Equal("1.00e-13", Get<TextBox>(f, "tbCn2Average").Text);
             });
         }
@@ -39,7 +39,7 @@ namespace Tests
             WithForm(f =>
             {
                 ComboBox profile = Get<ComboBox>(f, "cbProfile");
-                SCOPE a = Get<SCOPE>(f, "a");
+                SCOPE a = Get<SCOPE>(f, "scope");
                 string dir = TempDir(), few = Path.Combine(dir, "few.csv"), good = Path.Combine(dir, "good.csv"), one = Path.Combine(dir, "one.csv");
                 File.WriteAllText(few, "0,1e-14\n100,1e-15\n");
                 File.WriteAllText(one, "0\n100\n200\n300\n400\n");
@@ -74,11 +74,11 @@ namespace Tests
                 Assert.False(Get<NumericUpDown>(f, "nudRange").Enabled);
                 Assert.True(Get<NumericUpDown>(f, "nudZenithAngleDegrees").Enabled);
                 Assert.Equal("Zenith Angle (deg)", Get<Label>(f, "labelZenithAngle").Text);
-                Assert.True(Get<SCOPE>(f, "a").AstronomyCalc);
+                Assert.True(Get<SCOPE>(f, "scope").AstronomyCalc);
 
                 Get<CheckBox>(f, "cbAstronomicalTarget").Checked = false;
                 Assert.Equal("Elevation Angle (deg)", Get<Label>(f, "labelZenithAngle").Text);
-                Assert.False(Get<SCOPE>(f, "a").AstronomyCalc);
+                Assert.False(Get<SCOPE>(f, "scope").AstronomyCalc);
             });
         }
 
@@ -106,7 +106,7 @@ namespace Tests
                 List<string> shown = Answer(() => Call(f, "btnLoad_Click"), file);
                 Assert.Equal(new[] { "Done Loading! - Output TextBox values were loaded and may be incorrect." }, shown);
                 Assert.Equal(2500, range.Value);
-                Assert.Equal(2500, Get<SCOPE>(f, "a").z);
+                Assert.Equal(2500, Get<SCOPE>(f, "scope").z);
             });
         }
 
@@ -187,7 +187,7 @@ namespace Tests
                 Assert.Equal(new[] { 1000.0, 2000, 3000, 4000 }, ((PointPairList)pane.CurveList[0].Points).Select(p => p.X));
                 Assert.Equal(AxisType.Log, pane.XAxis.Type);
                 Assert.Equal(1000, Get<NumericUpDown>(f, "nudRange").Value);
-                Assert.Equal(pane.CurveList[0].Points[0].Y, Get<SCOPE>(f, "a").CombinedSR);
+                Assert.Equal(pane.CurveList[0].Points[0].Y, Get<SCOPE>(f, "scope").CombinedSR);
             });
         }
 
@@ -251,7 +251,7 @@ namespace Tests
             WithForm(f =>
             {
                 List<string> shown = Answer(() => Call(f, "btnTestCSVParameters_Click"));
-                Assert.Equal(Get<SCOPE>(f, "a").StringParametersCSV()[0], shown.Single());
+                Assert.Equal(Get<SCOPE>(f, "scope").StringParametersCSV()[0], shown.Single());
                 Assert.Matches("^\\w+,", shown.Single());
             });
         }
@@ -286,7 +286,7 @@ namespace Tests
             WithForm(f =>
             {
                 Get<NumericUpDown>(f, "nudIntegrationSteps").Value = 500;
-                Assert.Equal(500, Get<SCOPE>(f, "a").steps);
+                Assert.Equal(500, Get<SCOPE>(f, "scope").steps);
 
                 Get<TabControl>(f, "tabControl1").SelectedIndex = 1;
                 Assert.Equal(1, Get<TabControl>(f, "tabControl2").SelectedIndex);

@@ -89,7 +89,7 @@ namespace Tests
         {
             WithForm(f => InCulture("de-DE", () =>
             {
-                SCOPE a = Get<SCOPE>(f, "a");
+                SCOPE a = Get<SCOPE>(f, "scope");
                 Assert.Empty(Answer(() => Call(f, "btnPlotPath_Click")));
                 decimal range = Get<NumericUpDown>(f, "nudRange").Value;
                 Assert.InRange((double)range, 3930, 3950);
@@ -118,7 +118,7 @@ namespace Tests
                 Assert.Equal(2, shown.Count);
                 Assert.StartsWith("Error in Elevation Query", shown[0]);
                 Assert.Equal("Too many elevation errors to complete request.", shown[1]);
-                Assert.Empty(Get<SCOPE>(f, "a").relativeElevation);
+                Assert.Empty(Get<SCOPE>(f, "scope").relativeElevation);
             });
         }
 
@@ -127,7 +127,7 @@ namespace Tests
         {
             WithForm(f =>
             {
-                SCOPE a = Get<SCOPE>(f, "a");
+                SCOPE a = Get<SCOPE>(f, "scope");
                 CheckBox useLocation = Get<CheckBox>(f, "cbUseLocation");
                 Answer(() => useLocation.Checked = true);
                 Assert.Equal(100, a.distanceVec.Count);

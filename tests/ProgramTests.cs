@@ -47,7 +47,7 @@ namespace Tests
             WithForm(f =>
             {
                 Get<ComboBox>(f, "comboBoxStrehlCalculationType").SelectedIndex = 0;
-                SCOPE a = Get<SCOPE>(f, "a");
+                SCOPE a = Get<SCOPE>(f, "scope");
                 Assert.Equal(1, a.strehlType);
                 double marechal = a.PELBEDORRcomp;
                 Assert.Equal(System.Math.Exp(-a.AOVariance - a.s2LaserBQ), marechal, 12);

@@ -1,7 +1,7 @@
 /*
  * Form1 holds the event handlers that turn the form's inputs into laser-propagation results, plus
  * a set of two-way unit converters, an illuminator radiometry estimate and a map-based range
- * lookup. The engagement path is strictly ordered: ReadInputs fills the shared field a,
+ * lookup. The engagement path is strictly ordered: ReadInputs fills the shared field scope,
  * Calc_Results derives every quantity on it, and only then are the list views, text boxes and
  * plots refreshed from that same object. Each unit converter writes the sibling controls of the
  * one the user changed and guards itself with a Busy flag, because those writes raise ValueChanged
@@ -25,7 +25,7 @@ namespace BeamControlScalingLaw
         /// <summary>
         /// Rebuilds every results table from scratch on each input change, so the order ReadInputs,
         /// then Calc_Results, then tables, then plots must be kept: the tables and plots only read
-        /// values that Calc_Results has already stored on a.
+        /// values that Calc_Results has already stored on scope.
         /// </summary>
         private void EngagementCalc(object sender, EventArgs e)
         {
@@ -38,12 +38,12 @@ namespace BeamControlScalingLaw
                 return;
 
             //Collect inputs
-            ReadInputs(ref a);
+            ReadInputs(ref scope);
 
             //Calculate Engagement Parameters
             Calc_Results();
             // Shown in compact scientific form, for example 1.5e-14 displays as "1.50e-14".
-            tbCn2Average.Text = a.Cn2Avg.ToString("0.00e0");
+            tbCn2Average.Text = scope.Cn2Avg.ToString("0.00e0");
             //write engagement parameters to table
             lvResults.Items.Clear();
             // All four tables are cleared first because AddToTable only appends, so a
@@ -53,165 +53,165 @@ namespace BeamControlScalingLaw
             lvAOResults.Items.Clear();
 
             // recalculate z-path for use on results screen
-            double deltaH = a.h1 - a.h2;
+            double deltaH = scope.h1 - scope.h2;
             // Slant path from ground range and height difference; for example z = 3000 m and
             // deltaH = 4000 m give 5000 m. Every on-target spot size, beam motion and resolution
             // below scales with this value.
-            double dataZˆ2 = Math.Sqrt(a.z * a.z + deltaH * deltaH);
+            double slantPath = Math.Sqrt(scope.z * scope.z + deltaH * deltaH);
 
             // Passing true adds a section header row with empty value and description; false adds
             // a data row.
             AddToTable(lvResults, "Engagement", "", "", true);
             // Round trip over zSlant at 3e8 m/s; for example zSlant = 3000 m gives 2e-5 s.
-            AddToTable(lvResults, "t_roundTrip", convertToString(2 * a.zSlant / 300000000.0, 0.001), "Round Trip Time of Flight (s)", false);
-            AddToTable(lvResults, "r₀", convertToString(a.r0, 0.001), "Fried's Coherence Length used in Calculations (m)", false);
-            AddToTable(lvResults, "r₀_plane", convertToString(a.r0_planeWave, 0.001), "Plane Wave (m)", false);
-            AddToTable(lvResults, "r₀_sph_target", convertToString(a.r0_sphWave_target, 0.001), "Spherical Wave Target (m)", false);
-            AddToTable(lvResults, "r₀_sph_platform", convertToString(a.r0_sphWave_platform, 0.001), "Spherical Wave Platform (m)", false);
-            AddToTable(lvResults, "D/r₀", convertToString(a.Dap / a.r0, 0.001), "", false);
+            AddToTable(lvResults, "t_roundTrip", convertToString(2 * scope.zSlant / 300000000.0, 0.001), "Round Trip Time of Flight (s)", false);
+            AddToTable(lvResults, "r₀", convertToString(scope.r0, 0.001), "Fried's Coherence Length used in Calculations (m)", false);
+            AddToTable(lvResults, "r₀_plane", convertToString(scope.r0_planeWave, 0.001), "Plane Wave (m)", false);
+            AddToTable(lvResults, "r₀_sph_target", convertToString(scope.r0_sphWave_target, 0.001), "Spherical Wave Target (m)", false);
+            AddToTable(lvResults, "r₀_sph_platform", convertToString(scope.r0_sphWave_platform, 0.001), "Spherical Wave Platform (m)", false);
+            AddToTable(lvResults, "D/r₀", convertToString(scope.Dap / scope.r0, 0.001), "", false);
             // Diffraction spot diameter 2.44·L·λ/D; for example L = 1000 m, λ = 1e-6 m and Dap =
             // 0.5 m give 0.00488 m.
-            AddToTable(lvResults, "D_DL", convertToString(2.44 * dataZˆ2 * a.wavelength / a.Dap, 0.001), "Diffraction Limited Spot Diameter (m)", false);
-            double D_HO = 2.44 * dataZˆ2 * a.wavelength / a.r0;
+            AddToTable(lvResults, "D_DL", convertToString(2.44 * slantPath * scope.wavelength / scope.Dap, 0.001), "Diffraction Limited Spot Diameter (m)", false);
+            double D_HO = 2.44 * slantPath * scope.wavelength / scope.r0;
             // The turbulence spot is listed only when the aperture is larger than r₀; for D/r₀ at
             // or below 1 the row reads "N/A".
-            if ((a.Dap / a.r0 > 1))
+            if ((scope.Dap / scope.r0 > 1))
                 AddToTable(lvResults, "D_turb_HO", convertToString(D_HO, 0.001), "Turbulence Induced Higher Order Spot Diameter (m)", false);
             else
                 AddToTable(lvResults, "D_turb_HO", "N/A", "Turbulence Induced Higher Order Spot Diameter (m)", false);
-            AddToTable(lvResults, "σ²_rytov", convertToString(a.sR2, 0.001), "Rytov Variance", false);
-            AddToTable(lvResults, "θ₀", convertToString(a.q0, 0.001), "Isoplanatic Angle (radians)", false);
-            AddToTable(lvResults, "θ_DL", convertToString(a.wavelength / a.Dap, 0.001), "Diffraction Angle (wavelength/Dap) (radians)", false);
-            AddToTable(lvResults, "fG", convertToString(a.fG, 0.001), "Greenwood Frequency (Hz)", false);
-            AddToTable(lvResults, "fT", convertToString(a.fT, 0.001), "Tilt/Tyler Frequency (Hz)", false);
-            AddToTable(lvResults, "WFE_Tilt", convertToString(a.Tilt_WFE, 0.001), "Tilt WFE (phase radians)", false);
-            AddToTable(lvResults, "RMS_Tilt", convertToString(a.RMSTilt, 0.001), "RMS Tilt Angle (angular radians)", false);
-            AddToTable(lvResults, "RMS_Beam_Motion", convertToString(a.RMSTilt * dataZˆ2, 0.001), "RMS Beam Motion on Target (m)", false);
-            AddToTable(lvResults, "RMS_WFE_HO", convertToString(a.HO_WFE, 0.001), "RMS Higher-Order WFE (radians)", false);
+            AddToTable(lvResults, "σ²_rytov", convertToString(scope.sR2, 0.001), "Rytov Variance", false);
+            AddToTable(lvResults, "θ₀", convertToString(scope.q0, 0.001), "Isoplanatic Angle (radians)", false);
+            AddToTable(lvResults, "θ_DL", convertToString(scope.wavelength / scope.Dap, 0.001), "Diffraction Angle (wavelength/Dap) (radians)", false);
+            AddToTable(lvResults, "fG", convertToString(scope.fG, 0.001), "Greenwood Frequency (Hz)", false);
+            AddToTable(lvResults, "fT", convertToString(scope.fT, 0.001), "Tilt/Tyler Frequency (Hz)", false);
+            AddToTable(lvResults, "WFE_Tilt", convertToString(scope.Tilt_WFE, 0.001), "Tilt WFE (phase radians)", false);
+            AddToTable(lvResults, "RMS_Tilt", convertToString(scope.RMSTilt, 0.001), "RMS Tilt Angle (angular radians)", false);
+            AddToTable(lvResults, "RMS_Beam_Motion", convertToString(scope.RMSTilt * slantPath, 0.001), "RMS Beam Motion on Target (m)", false);
+            AddToTable(lvResults, "RMS_WFE_HO", convertToString(scope.HO_WFE, 0.001), "RMS Higher-Order WFE (radians)", false);
             // Converts RMS phase in radians to nanometres through λ/2π; for example 1 rad at λ =
             // 1e-6 m gives about 159.2 nm.
-            AddToTable(lvResults, "RMS_WFE_HO_nm", convertToString(a.HO_WFE * 1000000000.0 * a.wavelength / 2.0 / Math.PI, 0.001), "RMS Higher-Order WFE (nm)", false);
+            AddToTable(lvResults, "RMS_WFE_HO_nm", convertToString(scope.HO_WFE * 1000000000.0 * scope.wavelength / 2.0 / Math.PI, 0.001), "RMS Higher-Order WFE (nm)", false);
             // Peak-to-valley is taken as 5.6 times the RMS, expressed in waves by dividing by 2π;
             // 1 rad RMS gives about 0.891 waves.
-            AddToTable(lvResults, "PV_WFE_HO", convertToString(5.6 * a.HO_WFE / 2.0 / Math.PI, 0.001), "PV Higher-Order WFE (waves)", false);
-            AddToTable(lvResults, "PV_WFE_HO_nm", convertToString(5.6 * a.HO_WFE / 2.0 / Math.PI * 1000000000.0 * a.wavelength, 0.001), "PV Higher-Order WFE (nm)", false);
-            AddToTable(lvResults, "WFE_Total", convertToString(a.AtmosphericWFE, 0.001), "Total WFE (radians)", false);
-            AddToTable(lvResults, "SR_HO", convertToString(a.HO_SR, 0.001), "Higher-Order Strehl Ratio Uncompensated", false);
-            AddToTable(lvResults, "SR_Tilt", convertToString(a.TiltSR, 0.001), "Tilt Strehl Ratio Uncompensated", false);
-            AddToTable(lvResults, "SR_Uncomp", convertToString(a.UncompensatedSR, 0.001), "Uncompensated Strehl Ratio", false);
+            AddToTable(lvResults, "PV_WFE_HO", convertToString(5.6 * scope.HO_WFE / 2.0 / Math.PI, 0.001), "PV Higher-Order WFE (waves)", false);
+            AddToTable(lvResults, "PV_WFE_HO_nm", convertToString(5.6 * scope.HO_WFE / 2.0 / Math.PI * 1000000000.0 * scope.wavelength, 0.001), "PV Higher-Order WFE (nm)", false);
+            AddToTable(lvResults, "WFE_Total", convertToString(scope.AtmosphericWFE, 0.001), "Total WFE (radians)", false);
+            AddToTable(lvResults, "SR_HO", convertToString(scope.HO_SR, 0.001), "Higher-Order Strehl Ratio Uncompensated", false);
+            AddToTable(lvResults, "SR_Tilt", convertToString(scope.TiltSR, 0.001), "Tilt Strehl Ratio Uncompensated", false);
+            AddToTable(lvResults, "SR_Uncomp", convertToString(scope.UncompensatedSR, 0.001), "Uncompensated Strehl Ratio", false);
 
-            AddToTable(lvEngagementResults, "r₀", convertToString(a.r0, 0.001), "Fried's Coherence Length used in Calculations (m)", false);
-            AddToTable(lvEngagementResults, "D/r₀", convertToString(a.Dap / a.r0, 0.001), "", false);
-            AddToTable(lvEngagementResults, "D_DL", convertToString(2.44 * dataZˆ2 * a.wavelength / a.Dap, 0.001), "Diffraction Limited Spot Diameter (m)", false);
+            AddToTable(lvEngagementResults, "r₀", convertToString(scope.r0, 0.001), "Fried's Coherence Length used in Calculations (m)", false);
+            AddToTable(lvEngagementResults, "D/r₀", convertToString(scope.Dap / scope.r0, 0.001), "", false);
+            AddToTable(lvEngagementResults, "D_DL", convertToString(2.44 * slantPath * scope.wavelength / scope.Dap, 0.001), "Diffraction Limited Spot Diameter (m)", false);
             // Unlike the lvResults row above, this row is written without the D/r₀ > 1 test, so it
             // always shows a number.
-            AddToTable(lvEngagementResults, "D_turb_HO", convertToString(2.44 * dataZˆ2 * a.wavelength / a.r0, 0.001), "Turbulence Induced Higher Order Spot Diameter (m)", false);
-            AddToTable(lvEngagementResults, "θ₀", convertToString(a.q0, 0.001), "Isoplanatic Angle (radians)", false);
-            AddToTable(lvEngagementResults, "θ_DL", convertToString(a.wavelength / a.Dap, 0.001), "Diffraction Angle (radians)", false);
-            AddToTable(lvEngagementResults, "σ²_rytov", convertToString(a.sR2, 0.001), "Rytov Number (unitless)", false);
-            AddToTable(lvEngagementResults, "fG", convertToString(a.fG, 0.001), "Greenwood Frequency (Hz)", false);
-            AddToTable(lvEngagementResults, "fT", convertToString(a.fT, 0.001), "Tilt/Tyler Frequency (Hz)", false);
-            AddToTable(lvEngagementResults, "RMS_Tilt", convertToString(a.RMSTilt, 0.001), "RMS Tilt Angle (angular radians)", false);
-            AddToTable(lvEngagementResults, "RMS_WFE_HO", convertToString(a.HO_WFE, 0.001), "RMS Higher-Order WFE (radians)", false);
-            AddToTable(lvEngagementResults, "PV_WFE_HO", convertToString(5.6 * a.HO_WFE / 2.0 / Math.PI, 0.001), "PV Higher-Order WFE (waves)", false);
-            AddToTable(lvEngagementResults, "RMS_WFE_HO_nm", convertToString(a.HO_WFE * 1000000000.0 * a.wavelength / 2.0 / Math.PI, 0.001), "RMS Higher-Order WFE (nm)", false);
-            AddToTable(lvEngagementResults, "PV_WFE_HO_nm", convertToString(5.6 * a.HO_WFE / 2.0 / Math.PI * 1000000000.0 * a.wavelength, 0.001), "PV Higher-Order WFE (nm)", false);
-            AddToTable(lvEngagementResults, "SR_HO", convertToString(a.HO_SR, 0.001), "Higher-Order Strehl Ratio", false);
-            AddToTable(lvEngagementResults, "SR_Tilt", convertToString(a.TiltSR, 0.001), "Tilt Strehl Ratio", false);
-            AddToTable(lvEngagementResults, "SR_Total", convertToString(a.UncompensatedSR, 0.001), "Uncompensated Strehl Ratio", false);
+            AddToTable(lvEngagementResults, "D_turb_HO", convertToString(2.44 * slantPath * scope.wavelength / scope.r0, 0.001), "Turbulence Induced Higher Order Spot Diameter (m)", false);
+            AddToTable(lvEngagementResults, "θ₀", convertToString(scope.q0, 0.001), "Isoplanatic Angle (radians)", false);
+            AddToTable(lvEngagementResults, "θ_DL", convertToString(scope.wavelength / scope.Dap, 0.001), "Diffraction Angle (radians)", false);
+            AddToTable(lvEngagementResults, "σ²_rytov", convertToString(scope.sR2, 0.001), "Rytov Number (unitless)", false);
+            AddToTable(lvEngagementResults, "fG", convertToString(scope.fG, 0.001), "Greenwood Frequency (Hz)", false);
+            AddToTable(lvEngagementResults, "fT", convertToString(scope.fT, 0.001), "Tilt/Tyler Frequency (Hz)", false);
+            AddToTable(lvEngagementResults, "RMS_Tilt", convertToString(scope.RMSTilt, 0.001), "RMS Tilt Angle (angular radians)", false);
+            AddToTable(lvEngagementResults, "RMS_WFE_HO", convertToString(scope.HO_WFE, 0.001), "RMS Higher-Order WFE (radians)", false);
+            AddToTable(lvEngagementResults, "PV_WFE_HO", convertToString(5.6 * scope.HO_WFE / 2.0 / Math.PI, 0.001), "PV Higher-Order WFE (waves)", false);
+            AddToTable(lvEngagementResults, "RMS_WFE_HO_nm", convertToString(scope.HO_WFE * 1000000000.0 * scope.wavelength / 2.0 / Math.PI, 0.001), "RMS Higher-Order WFE (nm)", false);
+            AddToTable(lvEngagementResults, "PV_WFE_HO_nm", convertToString(5.6 * scope.HO_WFE / 2.0 / Math.PI * 1000000000.0 * scope.wavelength, 0.001), "PV Higher-Order WFE (nm)", false);
+            AddToTable(lvEngagementResults, "SR_HO", convertToString(scope.HO_SR, 0.001), "Higher-Order Strehl Ratio", false);
+            AddToTable(lvEngagementResults, "SR_Tilt", convertToString(scope.TiltSR, 0.001), "Tilt Strehl Ratio", false);
+            AddToTable(lvEngagementResults, "SR_Total", convertToString(scope.UncompensatedSR, 0.001), "Uncompensated Strehl Ratio", false);
 
             AddToTable(lvAOResults, "Engagement", "", "", true);
-            AddToTable(lvAOResults, "r₀", convertToString(a.r0, 0.001), "Fried's Coherence Length used in Calculations (m)", false);
-            AddToTable(lvAOResults, "D/r₀", convertToString(a.Dap / a.r0, 0.001), "", false);
-            AddToTable(lvAOResults, "θ₀", convertToString(a.q0, 0.001), "Isoplanatic Angle (radians)", false);
-            AddToTable(lvAOResults, "θ_DL", convertToString(a.wavelength / a.Dap, 0.001), "Diffraction Angle (radians)", false);
-            AddToTable(lvAOResults, "fG", convertToString(a.fG, 0.001), "Greenwood Frequency (Hz)", false);
+            AddToTable(lvAOResults, "r₀", convertToString(scope.r0, 0.001), "Fried's Coherence Length used in Calculations (m)", false);
+            AddToTable(lvAOResults, "D/r₀", convertToString(scope.Dap / scope.r0, 0.001), "", false);
+            AddToTable(lvAOResults, "θ₀", convertToString(scope.q0, 0.001), "Isoplanatic Angle (radians)", false);
+            AddToTable(lvAOResults, "θ_DL", convertToString(scope.wavelength / scope.Dap, 0.001), "Diffraction Angle (radians)", false);
+            AddToTable(lvAOResults, "fG", convertToString(scope.fG, 0.001), "Greenwood Frequency (Hz)", false);
 
             AddToTable(lvResults, "Tilt Compensation", "", "", true);
             // s2TiltTemporal is a variance, so its square root is taken to show an RMS value.
-            AddToTable(lvResults, "Tilt RMS (Temporal) (rads)", convertToString(Math.Sqrt(a.s2TiltTemporal), 0.001), "Tilt RMS", false);
-            AddToTable(lvResults, "Tilt Strehl Compensated", convertToString(a.SR_tiltComp, 0.001), "Tilt SR", false);
+            AddToTable(lvResults, "Tilt RMS (Temporal) (rads)", convertToString(Math.Sqrt(scope.s2TiltTemporal), 0.001), "Tilt RMS", false);
+            AddToTable(lvResults, "Tilt Strehl Compensated", convertToString(scope.SR_tiltComp, 0.001), "Tilt SR", false);
 
             AddToTable(lvTiltResults, "Engagement", "", "", true);
-            AddToTable(lvTiltResults, "fT", convertToString(a.fT, 0.001), "Tilt/Tyler Frequency (Hz)", false);
-            AddToTable(lvTiltResults, "WFE_Tilt", convertToString(a.Tilt_WFE, 0.001), "Tilt WFE (radians)", false);
-            AddToTable(lvTiltResults, "RMS_Tilt", convertToString(a.RMSTilt, 0.001), "RMS Tilt Angle (radians)", false);
+            AddToTable(lvTiltResults, "fT", convertToString(scope.fT, 0.001), "Tilt/Tyler Frequency (Hz)", false);
+            AddToTable(lvTiltResults, "WFE_Tilt", convertToString(scope.Tilt_WFE, 0.001), "Tilt WFE (radians)", false);
+            AddToTable(lvTiltResults, "RMS_Tilt", convertToString(scope.RMSTilt, 0.001), "RMS Tilt Angle (radians)", false);
             AddToTable(lvTiltResults, "Tilt Compensation", "", "", true);
-            AddToTable(lvTiltResults, "Tilt Temporal RMS (rad)", convertToString(Math.Sqrt(a.s2TiltTemporal), 0.001), "Tilt RMS", false);
-            AddToTable(lvTiltResults, "Tilt RMS (Temporal) (rads)", convertToString(Math.Sqrt(a.s2TiltTemporal), 0.001), "Tilt RMS", false);
-            AddToTable(lvTiltResults, "Tilt Strehl Uncompensated", convertToString(a.TiltSR, 0.001), "Tilt Strehl Ratio Uncomepnsated", false);
-            AddToTable(lvTiltResults, "Tilt Strehl Compensated", convertToString(a.SR_tiltComp, 0.001), "Tilt Strehl Ratio Compensated", false);
+            AddToTable(lvTiltResults, "Tilt Temporal RMS (rad)", convertToString(Math.Sqrt(scope.s2TiltTemporal), 0.001), "Tilt RMS", false);
+            AddToTable(lvTiltResults, "Tilt RMS (Temporal) (rads)", convertToString(Math.Sqrt(scope.s2TiltTemporal), 0.001), "Tilt RMS", false);
+            AddToTable(lvTiltResults, "Tilt Strehl Uncompensated", convertToString(scope.TiltSR, 0.001), "Tilt Strehl Ratio Uncomepnsated", false);
+            AddToTable(lvTiltResults, "Tilt Strehl Compensated", convertToString(scope.SR_tiltComp, 0.001), "Tilt Strehl Ratio Compensated", false);
             // When the combined spatial and temporal error after AO is not smaller than the
             // uncompensated higher-order error, the label gets the "(AO not effective)" note.
-            if (a.WFE_AOcomp >= a.HO_WFE)
+            if (scope.WFE_AOcomp >= scope.HO_WFE)
                 Tadd = "(AO not effective)";
             else
                 Tadd = "";
             AddToTable(lvResults, "AO Compensation", "", "", true);
             // The "#." format rounds to a whole number with no decimal point, so an Nact of 12.6
             // shows as 13.
-            AddToTable(lvResults, "Nact_est", $"{a.Nact:#.}", "Estimated Number of Actuators", false);
-            AddToTable(lvResults, "WFE_Comp_Spatial", convertToString(a.AOCompWFE, 0.001), "Compensated Spatial WFE", false);
-            AddToTable(lvResults, "WFE_Comp_Temporal", convertToString(a.AOTempWFE, 0.001), "Compensated Temporal WFE", false);
-            AddToTable(lvResults, "WFE_AOComp", convertToString(a.WFE_AOcomp, 0.001), ("Combined spatial and temporal WFE (radians)" + Tadd), false);
+            AddToTable(lvResults, "Nact_est", $"{scope.Nact:#.}", "Estimated Number of Actuators", false);
+            AddToTable(lvResults, "WFE_Comp_Spatial", convertToString(scope.AOCompWFE, 0.001), "Compensated Spatial WFE", false);
+            AddToTable(lvResults, "WFE_Comp_Temporal", convertToString(scope.AOTempWFE, 0.001), "Compensated Temporal WFE", false);
+            AddToTable(lvResults, "WFE_AOComp", convertToString(scope.WFE_AOcomp, 0.001), ("Combined spatial and temporal WFE (radians)" + Tadd), false);
             // The combo box index is zero-based, while CalculateStrehl is given a one-based type,
             // so the first entry is passed as 1.
-            AddToTable(lvResults, "SR_Comp_Spatial", convertToString(CalculateStrehl(a.AOCompWFE, comboBoxStrehlCalculationType.SelectedIndex + 1), 0.001), "SR from Compensated Temporal WFE", false);
+            AddToTable(lvResults, "SR_Comp_Spatial", convertToString(CalculateStrehl(scope.AOCompWFE, comboBoxStrehlCalculationType.SelectedIndex + 1), 0.001), "SR from Compensated Temporal WFE", false);
             // Strehl from temporal error uses exp(−σ²); for example 0.5 rad gives exp(−0.25) ≈
             // 0.779.
-            AddToTable(lvResults, "SR_Comp_Temporal", convertToString(Math.Exp(-1 * Math.Pow(a.AOTempWFE, 2)), 0.001), "SR from Temporal WFE", false);
-            AddToTable(lvResults, "SR_AOComp", convertToString(a.PELBEDORRcomp, 0.001), "Strehl Ratio from AO", false);
+            AddToTable(lvResults, "SR_Comp_Temporal", convertToString(Math.Exp(-1 * Math.Pow(scope.AOTempWFE, 2)), 0.001), "SR from Temporal WFE", false);
+            AddToTable(lvResults, "SR_AOComp", convertToString(scope.PELBEDORRcomp, 0.001), "Strehl Ratio from AO", false);
 
-            AddToTable(lvAOResults, "SNR", convertToString(a.WFS_SNR, 0.001), "Estimted Signal to Noise Ratio", false);
-            AddToTable(lvAOResults, "σWFS2", convertToString(a.sWFS2, 0.001), "Estimted WFS Noise (radians)", false);
+            AddToTable(lvAOResults, "SNR", convertToString(scope.WFS_SNR, 0.001), "Estimted Signal to Noise Ratio", false);
+            AddToTable(lvAOResults, "σWFS2", convertToString(scope.sWFS2, 0.001), "Estimted WFS Noise (radians)", false);
             AddToTable(lvAOResults, "AO Compensation", "", "", true);
-            AddToTable(lvAOResults, "Nact_est", $"{a.Nact:#.}", "Estimated Number of Actuators", false);
-            AddToTable(lvAOResults, "WFE_Comp_Spatial", convertToString(a.AOCompWFE, 0.001), "Compensated Spatial WFE (radians)", false);
-            AddToTable(lvAOResults, "WFE_Comp_Temporal", convertToString(a.AOTempWFE, 0.001), "Compensated Temporal WFE (radians)", false);
-            AddToTable(lvAOResults, "WFE_AOComp", convertToString(a.WFE_AOcomp, 0.001), ("Combined spatial and temporal WFE (radians)" + Tadd), false);
-            AddToTable(lvAOResults, "SR_Comp_Spatial", convertToString(CalculateStrehl(a.AOCompWFE, comboBoxStrehlCalculationType.SelectedIndex + 1), 0.001), "SR from Spatial AO", false);
-            AddToTable(lvAOResults, "SR_Comp_Temporal", convertToString(Math.Exp(-1 * Math.Pow(a.AOTempWFE, 2)), 0.001), "SR from Temporal AO", false);
-            AddToTable(lvAOResults, "SR_AOComp", convertToString(a.PELBEDORRcomp, 0.001), "Strehl Ratio from AO", false);
-            AddToTable(lvAOResults, "θsa_RMS", convertToString(a.qSA_RMS, 0.001), "Sub-Aperture RMS Tilt (radians)", false);
-            AddToTable(lvAOResults, "θsa_Peak", convertToString(a.qSA_peak, 0.001), "Sub-Aperture Peak Tilt (radians)", false);
-            AddToTable(lvAOResults, "SNR", convertToString(a.WFS_SNR, 0.001), "Estimted Signal to Noise Ratio", false);
-            AddToTable(lvAOResults, "σWFS2", convertToString(a.sWFS2, 0.001), "Estimted WFS Noise (radians)", false);
+            AddToTable(lvAOResults, "Nact_est", $"{scope.Nact:#.}", "Estimated Number of Actuators", false);
+            AddToTable(lvAOResults, "WFE_Comp_Spatial", convertToString(scope.AOCompWFE, 0.001), "Compensated Spatial WFE (radians)", false);
+            AddToTable(lvAOResults, "WFE_Comp_Temporal", convertToString(scope.AOTempWFE, 0.001), "Compensated Temporal WFE (radians)", false);
+            AddToTable(lvAOResults, "WFE_AOComp", convertToString(scope.WFE_AOcomp, 0.001), ("Combined spatial and temporal WFE (radians)" + Tadd), false);
+            AddToTable(lvAOResults, "SR_Comp_Spatial", convertToString(CalculateStrehl(scope.AOCompWFE, comboBoxStrehlCalculationType.SelectedIndex + 1), 0.001), "SR from Spatial AO", false);
+            AddToTable(lvAOResults, "SR_Comp_Temporal", convertToString(Math.Exp(-1 * Math.Pow(scope.AOTempWFE, 2)), 0.001), "SR from Temporal AO", false);
+            AddToTable(lvAOResults, "SR_AOComp", convertToString(scope.PELBEDORRcomp, 0.001), "Strehl Ratio from AO", false);
+            AddToTable(lvAOResults, "θsa_RMS", convertToString(scope.qSA_RMS, 0.001), "Sub-Aperture RMS Tilt (radians)", false);
+            AddToTable(lvAOResults, "θsa_Peak", convertToString(scope.qSA_peak, 0.001), "Sub-Aperture Peak Tilt (radians)", false);
+            AddToTable(lvAOResults, "SNR", convertToString(scope.WFS_SNR, 0.001), "Estimted Signal to Noise Ratio", false);
+            AddToTable(lvAOResults, "σWFS2", convertToString(scope.sWFS2, 0.001), "Estimted WFS Noise (radians)", false);
 
             AddToTable(lvResults, "System Performance", "", "", true);
-            AddToTable(lvResults, "SR_Compensated", convertToString(a.CombinedSR, 0.001), "Compensated Strehl Ratio", false);
-            AddToTable(lvResults, "Uncompensated Resolution", convertToString(a.ResolutionUncompensated, 0.001), "Imaging Angular Resolution without Compensation (radians)", false);
-            AddToTable(lvResults, "Compensated Resolution", convertToString(a.ResolutionCompensated, 0.001), "Imaging Angular Resolution with Compensation (radians)", false);
-            AddToTable(lvResults, "DL Angular Resolution", convertToString(a.qDL, 0.001), "Diffraction Limited Angular Resolution (1.22*wavelength/Dap)(radians)", false);
+            AddToTable(lvResults, "SR_Compensated", convertToString(scope.CombinedSR, 0.001), "Compensated Strehl Ratio", false);
+            AddToTable(lvResults, "Uncompensated Resolution", convertToString(scope.ResolutionUncompensated, 0.001), "Imaging Angular Resolution without Compensation (radians)", false);
+            AddToTable(lvResults, "Compensated Resolution", convertToString(scope.ResolutionCompensated, 0.001), "Imaging Angular Resolution with Compensation (radians)", false);
+            AddToTable(lvResults, "DL Angular Resolution", convertToString(scope.qDL, 0.001), "Diffraction Limited Angular Resolution (1.22*wavelength/Dap)(radians)", false);
             // Angular resolution times slant path gives the lateral size resolved at the target;
             // 2e-6 rad over 5000 m gives 0.01 m.
-            AddToTable(lvResults, "DL Target Spatial Res.", convertToString(a.qDL * dataZˆ2, 0.001), "Diffraction Limited Lateral Resolution at the target(m)", false);
+            AddToTable(lvResults, "DL Target Spatial Res.", convertToString(scope.qDL * slantPath, 0.001), "Diffraction Limited Lateral Resolution at the target(m)", false);
 
             AddToTable(lvResults, "Target Irradiance", "", "", true);
             // Dividing by 1000 and then 10000 converts W/m² to kW/cm²; for example 1e7 W/m² shows
             // as 1.
-            AddToTable(lvResults, "Uncompensated Irradiance", convertToString(a.IrradianceUncomp / 1000.0 / 10000.0, 0.001), "Uncompensated Irradiance (kW/cm^2)", false);
-            AddToTable(lvResults, "Compensated Irradiance", convertToString(a.IrradianceComp / 1000.0 / 10000.0, 0.001), "Compensated Irradiance (kW/cm^2)", false);
-            AddToTable(lvResults, "DL Irradiance", convertToString(a.IrradianceDL / 1000.0 / 10000.0, 0.001), "Diffraction Limited Irradiance (kW/cm^2)", false);
+            AddToTable(lvResults, "Uncompensated Irradiance", convertToString(scope.IrradianceUncomp / 1000.0 / 10000.0, 0.001), "Uncompensated Irradiance (kW/cm^2)", false);
+            AddToTable(lvResults, "Compensated Irradiance", convertToString(scope.IrradianceComp / 1000.0 / 10000.0, 0.001), "Compensated Irradiance (kW/cm^2)", false);
+            AddToTable(lvResults, "DL Irradiance", convertToString(scope.IrradianceDL / 1000.0 / 10000.0, 0.001), "Diffraction Limited Irradiance (kW/cm^2)", false);
 
             AddToTable(lvResults, "FFT Mesh Parameters", "", "", true);
-            AddToTable(lvResults, "nxy_min", convertToString(a.nxy_min, 0.001), "Plane Wave Mesh Samples 1D", false);
-            AddToTable(lvResults, "nxy", convertToString(a.nxy, 0.001), "Plane Wave Mesh Samples 1D", false);
-            AddToTable(lvResults, "dxy", convertToString(a.dxy, 0.001), "Plane Wave Mesh Spacing 1D", false);
-            AddToTable(lvResults, "nxy_sph_min", convertToString(a.nxy_min_sph, 0.001), "Spherical Wave Mesh Samples 1D", false);
-            AddToTable(lvResults, "nxy_sph", convertToString(a.nxy_sph, 0.001), "Plane Wave Mesh Samples 1D", false);
-            AddToTable(lvResults, "dxy1_sph", convertToString(a.dxy1_sph, 0.001), "Plane Wave Mesh Spacing 1D First Plane", false);
-            AddToTable(lvResults, "dxy2_sph", convertToString(a.dxy2_sph, 0.001), "Plane Wave Mesh Spacing 1D Second Plane", false);
+            AddToTable(lvResults, "nxy_min", convertToString(scope.nxy_min, 0.001), "Plane Wave Mesh Samples 1D", false);
+            AddToTable(lvResults, "nxy", convertToString(scope.nxy, 0.001), "Plane Wave Mesh Samples 1D", false);
+            AddToTable(lvResults, "dxy", convertToString(scope.dxy, 0.001), "Plane Wave Mesh Spacing 1D", false);
+            AddToTable(lvResults, "nxy_sph_min", convertToString(scope.nxy_min_sph, 0.001), "Spherical Wave Mesh Samples 1D", false);
+            AddToTable(lvResults, "nxy_sph", convertToString(scope.nxy_sph, 0.001), "Plane Wave Mesh Samples 1D", false);
+            AddToTable(lvResults, "dxy1_sph", convertToString(scope.dxy1_sph, 0.001), "Plane Wave Mesh Spacing 1D First Plane", false);
+            AddToTable(lvResults, "dxy2_sph", convertToString(scope.dxy2_sph, 0.001), "Plane Wave Mesh Spacing 1D Second Plane", false);
 
             AddToTable(lvResults, "IA Stroke and Slew", "", "", true);
-            AddToTable(lvResults, "50pIAStroke", convertToString(a.IAStroke50p, 0.001), "50% IA Stroke (m)", false);
-            AddToTable(lvResults, "90pIAStroke", convertToString(a.IAStroke90p, 0.001), "90% IA Stroke (m)", false);
-            AddToTable(lvResults, "dp_dt", convertToString(a.dpdt90p, 0.001), "Phase Change per Second (m/s) at 90%", false);
-            AddToTable(lvResults, "dv_dt", convertToString(a.dvdt90p8um, 0.001), "Voltage Change per Second (V/s) at 90% with 8um Actuator at 120V", false);
-            AddToTable(lvResults, "θsa_RMS", convertToString(a.qSA_RMS, 0.001), "Sub-Aperture RMS Tilt (radians)", false);
-            AddToTable(lvResults, "θsa_Peak", convertToString(a.qSA_peak, 0.001), "Sub-Aperture Peak Tilt (radians)", false);
+            AddToTable(lvResults, "50pIAStroke", convertToString(scope.IAStroke50p, 0.001), "50% IA Stroke (m)", false);
+            AddToTable(lvResults, "90pIAStroke", convertToString(scope.IAStroke90p, 0.001), "90% IA Stroke (m)", false);
+            AddToTable(lvResults, "dp_dt", convertToString(scope.dpdt90p, 0.001), "Phase Change per Second (m/s) at 90%", false);
+            AddToTable(lvResults, "dv_dt", convertToString(scope.dvdt90p8um, 0.001), "Voltage Change per Second (V/s) at 90% with 8um Actuator at 120V", false);
+            AddToTable(lvResults, "θsa_RMS", convertToString(scope.qSA_RMS, 0.001), "Sub-Aperture RMS Tilt (radians)", false);
+            AddToTable(lvResults, "θsa_Peak", convertToString(scope.qSA_peak, 0.001), "Sub-Aperture Peak Tilt (radians)", false);
 
-            tbCombinedVariance.Text = convertToString(a.CombinedVariance, 0.001);
-            tbCombinedStrehl.Text = convertToString(a.CombinedSR, 0.001);
+            tbCombinedVariance.Text = convertToString(scope.CombinedVariance, 0.001);
+            tbCombinedStrehl.Text = convertToString(scope.CombinedSR, 0.001);
 
             // Plots are drawn last so they use the same freshly computed state as the tables.
             plotEngagement();
@@ -406,7 +406,7 @@ namespace BeamControlScalingLaw
 
         /// <summary>
         /// Estimates the pulse energy and CW illuminator power needed to reach a target SNR, by
-        /// chaining transmission, aperture-capture and target-coupling factors. It reads r₀ from a,
+        /// chaining transmission, aperture-capture and target-coupling factors. It reads r₀ from scope,
         /// so it uses the result of the last engagement calculation.
         /// </summary>
         private void CalcRadiometry(object sender, EventArgs e)
@@ -442,7 +442,7 @@ namespace BeamControlScalingLaw
                 // Both angles are full spot angles scaled by the Div factor: 2.44λ/r₀ for
                 // turbulence and 2.44λ/D for diffraction. When turbulence loss is checked, the two
                 // are added.
-                double angleARDL = Div * 2.44 * wavelength / a.r0;
+                double angleARDL = Div * 2.44 * wavelength / scope.r0;
                 double angleDL = Div * 2.44 * wavelength / Dap;
                 double targetSize = (double)nudTargetSize.Value;
 
@@ -541,8 +541,8 @@ namespace BeamControlScalingLaw
                 // Both branches empty the elevation and distance lists before recalculating, so
                 // the engagement uses either a profile rebuilt by btnPlotPath_Click or none at
                 // all.
-                a.relativeElevation.Clear();
-                a.distanceVec.Clear();
+                scope.relativeElevation.Clear();
+                scope.distanceVec.Clear();
                 btnPlotPath_Click(sender, e);  // this must be called first to ensure the elevation plot is updated
                 EngagementCalc(sender, e);
 
@@ -550,8 +550,8 @@ namespace BeamControlScalingLaw
             else
             {
                 {
-                    a.relativeElevation.Clear();
-                    a.distanceVec.Clear();
+                    scope.relativeElevation.Clear();
+                    scope.distanceVec.Clear();
                     EngagementCalc(sender, e);
                 }
             }
@@ -586,8 +586,7 @@ namespace BeamControlScalingLaw
                     double dlat = (lat1 - lat2) * Math.PI / 180;
                     double dlon = (lon1 - lon2) * Math.PI / 180;
                     // Haversine term; for two points one degree of latitude apart on the same
-                    // meridian, dlat = 0.017453 and a ≈ 7.615e-5. This local a hides the form's
-                    // field a within this block.
+                    // meridian, dlat = 0.017453 and a ≈ 7.615e-5.
                     double a = (Math.Sin(dlat / 2) * Math.Sin(dlat / 2)) +
                             Math.Cos(lat1_R) * Math.Cos(lat2_R) *
                             Math.Sin(dlon / 2) * Math.Sin(dlon / 2);

@@ -3,7 +3,7 @@
  * names. It copies control values into a SCOPE object, converting units on the way. It draws five
  * ZedGraph panes: engagement geometry with the Cn² profile, tilt Strehl against bandwidth, AO
  * spatial and temporal Strehl, wind along the path, and a summary of limit ratios. The plots read
- * result fields from a, so its values must be current before any plot method runs. FileLoading is
+ * result fields from scope, so its values must be current before any plot method runs. FileLoading is
  * held true while a file's values are assigned and is reset before EngagementCalc is called.
  */
 using System;
@@ -201,9 +201,9 @@ namespace BeamControlScalingLaw
         private void Calc_Results()
         {
             // Index 0 in the combo box maps to type 1, matching the numbering in CalculateStrehl.
-            a.strehlType = comboBoxStrehlCalculationType.SelectedIndex + 1;
-            a.useWFSError = cbUseWFSError.Checked;
-            a.CalcResults();
+            scope.strehlType = comboBoxStrehlCalculationType.SelectedIndex + 1;
+            scope.useWFSError = cbUseWFSError.Checked;
+            scope.CalcResults();
         }
         /// <summary>
         /// Draws one horizontal bar per quantity, each the computed value divided by its user-set
@@ -237,15 +237,15 @@ namespace BeamControlScalingLaw
             double width = 3.02;
 
             PointPairList list1 = new PointPairList();
-            list1.Add(1.0 * (a.fG / fG), 1);
+            list1.Add(1.0 * (scope.fG / fG), 1);
             PointPairList list2 = new PointPairList();
-            list2.Add(1.0 * (a.fT / fT), 2);
+            list2.Add(1.0 * (scope.fT / fT), 2);
             PointPairList list3 = new PointPairList();
-            list3.Add((a.qDL / a.q0) / dlr, 3);
+            list3.Add((scope.qDL / scope.q0) / dlr, 3);
             PointPairList list4 = new PointPairList();
-            list4.Add(a.sR2 / sR2, 4);
+            list4.Add(scope.sR2 / sR2, 4);
             PointPairList list5 = new PointPairList();
-            list5.Add((a.Dap / a.r0) / dr0Ratio, 5);
+            list5.Add((scope.Dap / scope.r0) / dr0Ratio, 5);
 
             BarItem myCurve1 = myPane.AddBar("", list1, Color.LightGray);
             BarItem myCurve2 = myPane.AddBar("", list2, Color.Yellow);
@@ -273,11 +273,11 @@ namespace BeamControlScalingLaw
             List<string> valueStrings = new List<string>();
             // The "#.##" format prints nothing for zero and drops the leading zero below one; for
             // example, 0.5 prints as ".5".
-            valueStrings.Add("fG = " + a.fG.ToString("#.##") + " Hz");
-            valueStrings.Add("fT = " + a.fT.ToString("#.##") + " Hz");
-            valueStrings.Add("θDL/θ₀ = " + ((a.qDL / a.q0).ToString("#.##")) + " ");
-            valueStrings.Add("σR² = " + (a.sR2.ToString("#.##")) + " ");
-            valueStrings.Add("D/r₀ = " + (a.Dap / a.r0).ToString("#.##") + " ");
+            valueStrings.Add("fG = " + scope.fG.ToString("#.##") + " Hz");
+            valueStrings.Add("fT = " + scope.fT.ToString("#.##") + " Hz");
+            valueStrings.Add("θDL/θ₀ = " + ((scope.qDL / scope.q0).ToString("#.##")) + " ");
+            valueStrings.Add("σR² = " + (scope.sR2.ToString("#.##")) + " ");
+            valueStrings.Add("D/r₀ = " + (scope.Dap / scope.r0).ToString("#.##") + " ");
 
             List<string> valueStrings2 = new List<string>();
             valueStrings2.Add(fG.ToString("#.##") + " Hz");
@@ -412,7 +412,7 @@ namespace BeamControlScalingLaw
             // fraction of the horizontal range so it lines up with the other curves.
             for (double i = 0; i < 1; i += 0.01)
             {
-                double Cn2 = a.GetCn2(a.EarthHeight(h1, h2, hyp, hyp * i), p);
+                double Cn2 = scope.GetCn2(scope.EarthHeight(h1, h2, hyp, hyp * i), p);
                 list3.Add(i * (rng - 0), Math.Log10(Cn2));
             }
             ZedGraph.LineItem myCurve3 = myPane.AddCurve("Cn^2", list3, Color.Blue, SymbolType.Diamond);
@@ -447,15 +447,15 @@ namespace BeamControlScalingLaw
 
             // Total tilt variance sets a floor on the curve: the uncompensated tilt Strehl, which
             // no bandwidth is drawn as doing worse than.
-            double sigma2TOT = a.a2_2axisTilt + (a.platformJitterRMS * a.platformJitterRMS);
+            double sigma2TOT = scope.a2_2axisTilt + (scope.platformJitterRMS * scope.platformJitterRMS);
             // calculate uncertainty in estimation
-            double estErr = 1.0 / (1 + Math.Pow(2.22 * Math.Sqrt(sigma2TOT / 2.0) * a.Dap / a.wavelength, 2));
+            double estErr = 1.0 / (1 + Math.Pow(2.22 * Math.Sqrt(sigma2TOT / 2.0) * scope.Dap / scope.wavelength, 2));
 
             for (double freq = 0.1; freq < 10; freq += 0.1)
             {
-                double freq_2 = freq * (double)a.fT3dB;
+                double freq_2 = freq * (double)scope.fT3dB;
 
-                double sigma2Tfreq = Math.Pow(a.fT / freq_2, 2) + Math.Pow(a.platformJitterRMS * a.Dap / a.wavelength, 2);
+                double sigma2Tfreq = Math.Pow(scope.fT / freq_2, 2) + Math.Pow(scope.platformJitterRMS * scope.Dap / scope.wavelength, 2);
 
 
                 double tiltStrehl2 = 1.0 / (1 + Math.Pow(2.22 * Math.Sqrt(sigma2Tfreq / 2.0), 2));
@@ -489,7 +489,7 @@ namespace BeamControlScalingLaw
         /// Sweeps factor from 0.1 to 9.9 to produce two families of curves. Spatial curves use
         /// actuator spacing rs·factor on the primary axes. The temporal curve uses AO bandwidth
         /// fAO3dB·factor on the X2 and Y2 axes. Dashed verticals mark the design spacing and
-        /// bandwidth where factor is 1, and a flat black line shows a.PELBEDORRcomp.
+        /// bandwidth where factor is 1, and a flat black line shows scope.PELBEDORRcomp.
         /// </summary>
         private void plotAO()
         {
@@ -520,41 +520,40 @@ namespace BeamControlScalingLaw
             double kappa = (double)nudKappa.Value;
             for (double factor = 0.1; factor < 10; factor += 0.1)
             {
-                sr = a.rs * factor;
+                sr = scope.rs * factor;
 
                 double nsaPerAct = (double)nudNsaPerAct.Value;
-                double WFS_Wavefront_Error_m = 0;
-                double WFS_Centroid_Error_Std_rad = 0;
+                double sWFS2 = 0;
+                double wfsSNR = 0;
                 // Number of spacings that fit in the circular aperture; for example, Dap = 1 m and
                 // spacing 0.1 m give 100·π/4 ≈ 78.5.
-                double Area = (Math.Pow(a.Dap / sr, 2) * Math.PI / 4);
-                // The loop rate passed to the WFS calculation is fixed at 4 here, whatever the
-                // bandwidth inputs say.
-                double Freq = 4; // WFS_Loop_Closure_Frequency
-                a.Calc_WFSSNR(a.Dap, a.z, a.wavelength, Area, a.WFS_BIL_Energy_J, a.WFS_Sensor_Efficiency, a.WFS_Target_Reflectivity, Freq, nsaPerAct,
-                                   a.WFS_Pixel_Noise_e, a.WFS_Background_Noise_e, ref WFS_Wavefront_Error_m, ref WFS_Centroid_Error_Std_rad);
+                double nact = (Math.Pow(scope.Dap / sr, 2) * Math.PI / 4);
+                // Four pixels per subaperture, as in SCOPE's own WFS calculation.
+                double npixPerSA = 4;
+                scope.Calc_WFSSNR(scope.Dap, scope.z, scope.wavelength, nact, scope.WFS_BIL_Energy_J, scope.WFS_Sensor_Efficiency, scope.WFS_Target_Reflectivity, npixPerSA, nsaPerAct,
+                                   scope.WFS_Pixel_Noise_e, scope.WFS_Background_Noise_e, ref sWFS2, ref wfsSNR);
                 // The WFS error comes back through the ref argument, and its square root is used
                 // as the WFE for the selected Strehl model.
-                double strehlVal = CalculateStrehl(Math.Sqrt(WFS_Wavefront_Error_m), comboBoxStrehlCalculationType.SelectedIndex + 1);
+                double strehlVal = CalculateStrehl(Math.Sqrt(sWFS2), comboBoxStrehlCalculationType.SelectedIndex + 1);
                 list6.Add(sr, strehlVal);
 
 
                 // Fitting error grows as (spacing/r0)^(5/3), scaled by kappa. For example, spacing
                 // = r0 and kappa = 0.3 give w = 0.548.
-                w = Math.Sqrt(kappa * Math.Pow(sr / a.r0, 5.0 / 3.0));
+                w = Math.Sqrt(kappa * Math.Pow(sr / scope.r0, 5.0 / 3.0));
                 // This equals ln(LaserBQ_M2²), so a beam quality of 1 adds nothing and 1.2 adds
                 // 0.365.
-                double timeErrVal = -1.0 * Math.Log(1.0 / (a.LaserBQ_M2 * a.LaserBQ_M2));
+                double timeErrVal = -1.0 * Math.Log(1.0 / (scope.LaserBQ_M2 * scope.LaserBQ_M2));
                 // The two errors add in quadrature. With the numbers above, sqrt(0.3 + 0.133) =
                 // 0.658, which the exp model turns into a Strehl of about 0.649.
                 double totErrVal = Math.Sqrt(Math.Pow(w, 2) + Math.Pow(timeErrVal, 2));
                 srAO = CalculateStrehl(totErrVal, comboBoxStrehlCalculationType.SelectedIndex + 1);
                 list1.Add(sr, srAO);
 
-                SrSpeed = factor * a.fAO3dB;
+                SrSpeed = factor * scope.fAO3dB;
                 // The temporal Strehl is exp(-(fG/f)^(5/3)), always with the exp model whatever
                 // type is selected. For example, f = fG gives 0.368.
-                omega_G = Math.Sqrt(Math.Pow(a.fG / SrSpeed, 5.0 / 3.0)); // fG is the peak frequency (where Cvv(f) = Cvv_max/2)
+                omega_G = Math.Sqrt(Math.Pow(scope.fG / SrSpeed, 5.0 / 3.0)); // fG is the peak frequency (where Cvv(f) = Cvv_max/2)
 
                 list3.Add(SrSpeed, Math.Exp(-1.0 * (Math.Pow(omega_G, 2))));
 
@@ -563,8 +562,8 @@ namespace BeamControlScalingLaw
                 // drawn at rs and fAO3dB.
                 if (Math.Abs(factor - 1.0) < 0.001)
                 {
-                    list2Line.Add(a.rs, 1.05);
-                    list2Line.Add(a.rs, 0);
+                    list2Line.Add(scope.rs, 1.05);
+                    list2Line.Add(scope.rs, 0);
                     list4Line.Add(SrSpeed, 1.05);
                     list4Line.Add(SrSpeed, 0);
                 }
@@ -572,8 +571,8 @@ namespace BeamControlScalingLaw
 
             // Drawn as a horizontal line over the whole spatial sweep, 0.1·rs to 10·rs, so the
             // curves can be compared against it.
-            list5.Add(0.1 * a.rs, a.PELBEDORRcomp);
-            list5.Add(10 * a.rs, a.PELBEDORRcomp);
+            list5.Add(0.1 * scope.rs, scope.PELBEDORRcomp);
+            list5.Add(10 * scope.rs, scope.PELBEDORRcomp);
 
             ZedGraph.LineItem myCurve1 = myPane.AddCurve("AO Compensation", list1, Color.Red, SymbolType.Star);
             ZedGraph.LineItem myCurve2 = myPane.AddCurve("Speed", list3, Color.Blue, SymbolType.Circle);
@@ -609,14 +608,14 @@ namespace BeamControlScalingLaw
             myPane.Y2Axis.Scale.Max = 1.05;
             // Axis maxima match the sweep ends, so every curve fills its axis and the two X axes
             // align factor for factor.
-            myPane.X2Axis.Scale.Max = 10 * a.fAO3dB;
-            myPane.XAxis.Scale.Max = 10 * a.rs;
+            myPane.X2Axis.Scale.Max = 10 * scope.fAO3dB;
+            myPane.XAxis.Scale.Max = 10 * scope.rs;
 
             zgcAO.AxisChange();
             zgcAO.Invalidate();
         }
         /// <summary>
-        /// Samples a.GetWindVelocity at 100 equal steps along the slant path length from the range
+        /// Samples scope.GetWindVelocity at 100 equal steps along the slant path length from the range
         /// and altitude inputs. If range and altitudes give a zero length, the loop body never runs
         /// and the curve is empty.
         /// </summary>
@@ -634,7 +633,7 @@ namespace BeamControlScalingLaw
             myPane.CurveList.Clear();
             for (double range = 0; range < hyp; range += hyp/100)
             {
-                double wind = a.GetWindVelocity(range);
+                double wind = scope.GetWindVelocity(range);
                 list2.Add(range, wind);
             }
 
@@ -699,52 +698,52 @@ namespace BeamControlScalingLaw
         /// derives the elevation angle from the geometry. The ref keyword makes the assignments
         /// reach the caller's variable even if SCOPE is a value type.
         /// </summary>
-        private void ReadInputs(ref SCOPE a)
+        private void ReadInputs(ref SCOPE scope)
         {
-            a.Vw = (double)nudWindVelocity.Value;
-            a.Vp = (double)nudPlatformVelocity.Value;
-            a.Vt = (double)nudTargetVelocity.Value;
-            a.PowerWatts = (double)nudLaserPower.Value;
-            a.LaserBQ_M2 = (double)nudLaserBQ_M2.Value;
+            scope.Vw = (double)nudWindVelocity.Value;
+            scope.Vp = (double)nudPlatformVelocity.Value;
+            scope.Vt = (double)nudTargetVelocity.Value;
+            scope.PowerWatts = (double)nudLaserPower.Value;
+            scope.LaserBQ_M2 = (double)nudLaserBQ_M2.Value;
             // Jitter is entered in micro-units and stored scaled by 1e-6.
-            a.platformJitterRMS = (double)nudUncompJitterPlatform.Value * 1e-6;
-            a.Qhel = (double)nudHELDirection.Value;
-            a.Qw = (double)nudWindDirection.Value;
-            a.Qp = (double)nudPlatformDirection.Value;
-            a.Qt = (double)nudTargetDirection.Value;
-            a.z = (double)nudRange.Value;
-            a.Dap = (double)nudDap.Value;
+            scope.platformJitterRMS = (double)nudUncompJitterPlatform.Value * 1e-6;
+            scope.Qhel = (double)nudHELDirection.Value;
+            scope.Qw = (double)nudWindDirection.Value;
+            scope.Qp = (double)nudPlatformDirection.Value;
+            scope.Qt = (double)nudTargetDirection.Value;
+            scope.z = (double)nudRange.Value;
+            scope.Dap = (double)nudDap.Value;
             // The entry is in nanometres and is stored in metres; for example, 1064 nm becomes
             // 1.064e-6.
-            a.wavelength = (double)nudWavelengthNM.Value / 1000000000.0;
-            a.KAPPA = (double)nudKappa.Value;
-            a.rs = (double)nudActSpacing.Value;
-            a.fAO3dB = (double)nudAOBandwidth.Value;
-            a.fT3dB = (double)nudTiltBandwidth.Value;
+            scope.wavelength = (double)nudWavelengthNM.Value / 1000000000.0;
+            scope.KAPPA = (double)nudKappa.Value;
+            scope.rs = (double)nudActSpacing.Value;
+            scope.fAO3dB = (double)nudAOBandwidth.Value;
+            scope.fT3dB = (double)nudTiltBandwidth.Value;
             // Actuators across the aperture; for example, a 1 m aperture with 0.1 m spacing gives
             // 10. Zero spacing gives infinity.
-            a.Nact1D = (double)nudDap.Value / (double)nudActSpacing.Value;
-            a.h1 = (double)nudPlatformAltitude.Value;
-            a.h2 = (double)nudTargetAltitude.Value;
-            a.profile = cbProfile.SelectedIndex;
+            scope.Nact1D = (double)nudDap.Value / (double)nudActSpacing.Value;
+            scope.h1 = (double)nudPlatformAltitude.Value;
+            scope.h2 = (double)nudTargetAltitude.Value;
+            scope.profile = cbProfile.SelectedIndex;
             // The entry is the base-10 exponent, so -14 stores 1e-14.
-            a.Cn2_constant = Math.Pow(10, (double)nudCn2Value.Value);
-            a.AtmMultiplier = (double)nudAtmMultiplier.Value;
-            a.AstronomyCalc = cbAstronomicalTarget.Checked;
-            a.ZenithAngle = (double)nudZenithAngleDegrees.Value;
-            a.NsaPerAct = (double)nudNsaPerAct.Value;
-            a.LaserPowerW = (double)nudLaserPower.Value;
+            scope.Cn2_constant = Math.Pow(10, (double)nudCn2Value.Value);
+            scope.AtmMultiplier = (double)nudAtmMultiplier.Value;
+            scope.AstronomyCalc = cbAstronomicalTarget.Checked;
+            scope.ZenithAngle = (double)nudZenithAngleDegrees.Value;
+            scope.NsaPerAct = (double)nudNsaPerAct.Value;
+            scope.LaserPowerW = (double)nudLaserPower.Value;
             // Overwrites the value read from the zenith-angle control two lines up with the angle
             // of the line from platform to target. For example, h1 = 0, h2 = 1000 and z = 10000
             // give 0.0997 rad.
-            a.ZenithAngle = Math.Atan2(a.h2 - a.h1, a.z);
+            scope.ZenithAngle = Math.Atan2(scope.h2 - scope.h1, scope.z);
             // Writes the derived angle back in degrees, so the control always shows the computed
             // value (5.71° in the example above).
-            nudZenithAngleDegrees.Value = (decimal)(a.ZenithAngle* 180.0 / Math.PI);
-            a.WFS_BIL_Energy_J = (double)nudWFS_BILEnergyPerPulse_uJ.Value / 1e6;
-            a.WFS_Sensor_Efficiency = (double)nudWFS_QE_percent.Value / 100.0;
-            a.WFS_Pixel_Noise_e = (double)nudWFSPixelNoise_e.Value;
-            a.WFS_Target_Reflectivity = (double)nudWFSTargetReflectivity_percent.Value / 100.0;
+            nudZenithAngleDegrees.Value = (decimal)(scope.ZenithAngle* 180.0 / Math.PI);
+            scope.WFS_BIL_Energy_J = (double)nudWFS_BILEnergyPerPulse_uJ.Value / 1e6;
+            scope.WFS_Sensor_Efficiency = (double)nudWFS_QE_percent.Value / 100.0;
+            scope.WFS_Pixel_Noise_e = (double)nudWFSPixelNoise_e.Value;
+            scope.WFS_Target_Reflectivity = (double)nudWFSTargetReflectivity_percent.Value / 100.0;
 
 
             // Only profile 3 lets the user enter Cn² directly. AtmMultiplier was already read
@@ -768,29 +767,29 @@ namespace BeamControlScalingLaw
         /// Pushes SCOPE values back into the controls, converting units in reverse. Laser power,
         /// beam quality, jitter and WFS settings are not written.
         /// </summary>
-        private void WriteInputs(SCOPE a)
+        private void WriteInputs(SCOPE scope)
         {
-            nudWindVelocity.Value = (decimal)a.Vw;
-            nudPlatformVelocity.Value = (decimal)a.Vp;
-            nudTargetVelocity.Value = (decimal)a.Vt;
-            nudHELDirection.Value = (decimal)a.Qhel;
-            nudWindDirection.Value = (decimal)a.Qw;
-            nudPlatformDirection.Value = (decimal)a.Qp;
-            nudTargetDirection.Value = (decimal)a.Qt;
-            nudRange.Value = (decimal)a.z;
-            nudDap.Value = (decimal)a.Dap;
+            nudWindVelocity.Value = (decimal)scope.Vw;
+            nudPlatformVelocity.Value = (decimal)scope.Vp;
+            nudTargetVelocity.Value = (decimal)scope.Vt;
+            nudHELDirection.Value = (decimal)scope.Qhel;
+            nudWindDirection.Value = (decimal)scope.Qw;
+            nudPlatformDirection.Value = (decimal)scope.Qp;
+            nudTargetDirection.Value = (decimal)scope.Qt;
+            nudRange.Value = (decimal)scope.z;
+            nudDap.Value = (decimal)scope.Dap;
             // Metres back to nanometres, the inverse of the conversion in ReadInputs.
-            nudWavelengthNM.Value = (decimal)(a.wavelength * 1000000000);
-            nudKappa.Value = (decimal)a.KAPPA;
-            nudActSpacing.Value = (decimal)a.rs;
-            nudAOBandwidth.Value = (decimal)a.fAO3dB;
-            nudTiltBandwidth.Value = (decimal)a.fT3dB;
-            nudPlatformAltitude.Value = (decimal)a.h1;
-            nudTargetAltitude.Value = (decimal)a.h2;
-            cbProfile.SelectedIndex = a.profile;
+            nudWavelengthNM.Value = (decimal)(scope.wavelength * 1000000000);
+            nudKappa.Value = (decimal)scope.KAPPA;
+            nudActSpacing.Value = (decimal)scope.rs;
+            nudAOBandwidth.Value = (decimal)scope.fAO3dB;
+            nudTiltBandwidth.Value = (decimal)scope.fT3dB;
+            nudPlatformAltitude.Value = (decimal)scope.h1;
+            nudTargetAltitude.Value = (decimal)scope.h2;
+            cbProfile.SelectedIndex = scope.profile;
             // Stored as the log10 exponent again, so 1e-14 shows as -14.
-            nudCn2Value.Value = (decimal)Math.Log10(a.Cn2_constant);
-            nudAtmMultiplier.Value = (decimal)a.AtmMultiplier;
+            nudCn2Value.Value = (decimal)Math.Log10(scope.Cn2_constant);
+            nudAtmMultiplier.Value = (decimal)scope.AtmMultiplier;
         }
 
     }

@@ -1,8 +1,8 @@
 /*
  * Drives the main form's engagement-analysis buttons. It turns two typed coordinates into a
  * great-circle range and a sampled terrain profile, then feeds them to the engagement calculation
- * through the shared field a. The sweeps work by writing each scan value into the form's own
- * numeric controls, reading them back into a, and calling Calc_Results. Results are collected into
+ * through the shared field scope. The sweeps work by writing each scan value into the form's own
+ * numeric controls, reading them back into scope, and calling Calc_Results. Results are collected into
  * matrices and written as CSV files, together with a generated MATLAB script that reads those
  * exact file names. Most handlers change visible control values while they run, so the whole-grid
  * sweeps save the inputs first and restore them afterwards.
@@ -45,19 +45,19 @@ namespace BeamControlScalingLaw
 
                 Cursor.Current = Cursors.WaitCursor;
                 // The haversine formula gives the great-circle distance in meters on a sphere of
-                // this radius. For two points exactly 1 degree of latitude apart, var_a is
+                // this radius. For two points exactly 1 degree of latitude apart, haversine is
                 // sin²(0.008727) ≈ 7.615e-5, the central angle is ≈ 0.017453 rad, and Range ≈
                 // 111,195 m.
-                double var_R = 6371000; // earth radius in Meters
+                double earthRadius = 6371000; // earth radius in Meters
                 double Latitude1 = (btLatDeg) * Math.PI / 180;
                 double Latitude2 = (bpLatDeg) * Math.PI / 180;
                 double deltaLatitude = (bpLatDeg - btLatDeg) * Math.PI / 180;
                 double deltaLongitude = (bpLonDeg - btLonDeg) * Math.PI / 180;
                 //Calculate Distance Between Two Sets of Coordinates
 
-                double var_a = Math.Sin(deltaLatitude / 2) * Math.Sin(deltaLatitude / 2) + Math.Cos(Latitude1) * Math.Cos(Latitude2) * Math.Sin(deltaLongitude / 2) * Math.Sin(deltaLongitude / 2);
+                double haversine = Math.Sin(deltaLatitude / 2) * Math.Sin(deltaLatitude / 2) + Math.Cos(Latitude1) * Math.Cos(Latitude2) * Math.Sin(deltaLongitude / 2) * Math.Sin(deltaLongitude / 2);
 
-                double Range = var_R * (2 * Math.Atan2(Math.Sqrt(var_a), Math.Sqrt(1 - var_a)));
+                double Range = earthRadius * (2 * Math.Atan2(Math.Sqrt(haversine), Math.Sqrt(1 - haversine)));
 
                 // This writes the computed range into the range control so that EngagementCalc and
                 // later scans see it. A NumericUpDown throws if the value is outside its
@@ -93,11 +93,11 @@ namespace BeamControlScalingLaw
                 // below update them.
                 double minAltitude = 1000000;
                 double maxAltitude = -1000000;
-                // The profile lists on a are cleared and the error counter reset before sampling,
+                // The profile lists on scope are cleared and the error counter reset before sampling,
                 // so each click starts from an empty profile rather than adding to the previous
                 // one.
-                a.distanceVec.Clear();
-                a.relativeElevation.Clear();
+                scope.distanceVec.Clear();
+                scope.relativeElevation.Clear();
                 elevationErrorCount = 0;
                 tabControl2.SelectedTab = tpMap;
                 tabControl2.Refresh();
@@ -176,10 +176,10 @@ namespace BeamControlScalingLaw
                     {
                         minAltitude = beamPts[n].Y;
                     }
-                    // The same distance and relative-elevation values are stored on a, so
+                    // The same distance and relative-elevation values are stored on scope, so
                     // EngagementCalc, called next, runs with this profile already in place.
-                    a.distanceVec.Add(1.0 * n / (numpts - 1) * Range);
-                    a.relativeElevation.Add(elevationData[n] - y);
+                    scope.distanceVec.Add(1.0 * n / (numpts - 1) * Range);
+                    scope.relativeElevation.Add(elevationData[n] - y);
                 }
                 paneheight.AddCurve("BeamToGround", beamPts, Color.Brown, SymbolType.Circle);
 
@@ -254,7 +254,7 @@ namespace BeamControlScalingLaw
                 // limits.
                 nudRange.Value = (decimal)(range0 * scalefactor);
                 EngagementCalc(sender, e);
-                strehlLst.Add(a.CombinedSR);
+                strehlLst.Add(scope.CombinedSR);
                 rangeLst.Add(range0 * scalefactor);
             }
 
@@ -295,10 +295,10 @@ namespace BeamControlScalingLaw
 
         private void btnFixUnsupportedBrowserError_Click(object sender, EventArgs e)
         {
-            String travLesson =
+            String helpText =
                 @"If you are seeing the unsupported browser error, either run this program as administrator and click the 'Fix IE' button or fix it manually with instructions at : http://stackoverflow.com/questions/34121554/unsupported-browser-error-in-visual-studio-c-sharp-2015 or https://weblog.west-wind.com/posts/2011/May/21/Web-Browser-Control-Specifying-the-IE-Version.  NOTE: This text has been copied to your clipboard.";
-            Clipboard.SetText(travLesson);
-            MessageBox.Show(travLesson);
+            Clipboard.SetText(helpText);
+            MessageBox.Show(helpText);
         }
 
         private void cbZoomLevel_CheckedChanged(object sender, EventArgs e)
@@ -480,8 +480,8 @@ namespace BeamControlScalingLaw
             // A fresh SCOPE object is filled from the current controls before the sweep, and
             // WriteInputs puts it back at the end. This restores the inputs the sweep overwrites.
             // The restore happens only when the method reaches its last line.
-            SCOPE scope = new SCOPE();
-            ReadInputs(ref scope);
+            SCOPE savedInputs = new SCOPE();
+            ReadInputs(ref savedInputs);
             tabControl2.SelectedTab = tpSummary;
             // GetScanParams must run before the matrices are created, since their dimensions come
             // from the Pts counts it computes.
@@ -513,20 +513,20 @@ namespace BeamControlScalingLaw
                     }
                     nudWindVelocity.Value = (decimal)rW;
 
-                    // The scan values are written into the controls and then read back into a.
+                    // The scan values are written into the controls and then read back into scope.
                     // Calc_Results therefore sees the current grid point along with all other
                     // inputs unchanged. This write-read-calculate order has to be kept for each
                     // point.
-                    ReadInputs(ref a);
+                    ReadInputs(ref scope);
                     Calc_Results();
 
-                    sr0Mat[i_Cn2, i_vW] = a.r0;
-                    srUncompMat[i_Cn2, i_vW] = a.UncompensatedSR;
-                    srCompMat[i_Cn2, i_vW] = a.CombinedSR;
-                    srTCompMat[i_Cn2, i_vW] = a.SR_tiltComp;
+                    sr0Mat[i_Cn2, i_vW] = scope.r0;
+                    srUncompMat[i_Cn2, i_vW] = scope.UncompensatedSR;
+                    srCompMat[i_Cn2, i_vW] = scope.CombinedSR;
+                    srTCompMat[i_Cn2, i_vW] = scope.SR_tiltComp;
                     // One summary line per grid point, with wind varying fastest inside each Cn2
-                    // value. The Rytov column is filled from a.sR2.
-                    s += rW + "," + Log10_Cn2 + "," + a.r0 + "," + a.sR2 + "," + a.q0 + "," + a.fT + "," + a.fG + Environment.NewLine;
+                    // value. The Rytov column is filled from scope.sR2.
+                    s += rW + "," + Log10_Cn2 + "," + scope.r0 + "," + scope.sR2 + "," + scope.q0 + "," + scope.fT + "," + scope.fG + Environment.NewLine;
                     // Repainting inside the loop keeps the summary tab showing progress during a
                     // long sweep that runs on the UI thread.
                     Refresh();
@@ -553,7 +553,7 @@ namespace BeamControlScalingLaw
             PELBEDOR.Common.Utility.CSV.ToFile(resultsDirectory + "ShowPerformance.m", matlabcode);
             Clipboard.SetText(resultsDirectory);
             MessageBox.Show("Matrices saved as CSV files in " + resultsDirectory + ", which has been copied to the clipboard");
-            WriteInputs(scope);
+            WriteInputs(savedInputs);
         }
 
         /// <summary>
@@ -628,8 +628,8 @@ namespace BeamControlScalingLaw
             //Grid scan for Cn2 and range
             try
             {
-                SCOPE scope = new SCOPE();
-                ReadInputs(ref scope);
+                SCOPE savedInputs = new SCOPE();
+                ReadInputs(ref savedInputs);
                 tabControl2.SelectedTab = tpSummary;
                 // GetScanParams is not called here, so the grid uses the Pts counts and values
                 // from its last run, for example from nudScan_ValueChanged.
@@ -662,14 +662,14 @@ namespace BeamControlScalingLaw
                         // below reports it as a scanning error.
                         nudRange.Value = (decimal)rangeLoop;
 
-                        ReadInputs(ref a);
+                        ReadInputs(ref scope);
                         Calc_Results();
 
-                        sr0Mat[i_Cn2, i_range] = a.r0;
-                        srUncompMat[i_Cn2, i_range] = a.UncompensatedSR;
-                        srCompMat[i_Cn2, i_range] = a.CombinedSR;
-                        srTCompMat[i_Cn2, i_range] = a.SR_tiltComp;
-                        s += rangeLoop + "," + Log10_Cn2 + "," + a.r0 + "," + a.sR2 + "," + a.q0 + "," + a.fT + "," + a.fG + Environment.NewLine;
+                        sr0Mat[i_Cn2, i_range] = scope.r0;
+                        srUncompMat[i_Cn2, i_range] = scope.UncompensatedSR;
+                        srCompMat[i_Cn2, i_range] = scope.CombinedSR;
+                        srTCompMat[i_Cn2, i_range] = scope.SR_tiltComp;
+                        s += rangeLoop + "," + Log10_Cn2 + "," + scope.r0 + "," + scope.sR2 + "," + scope.q0 + "," + scope.fT + "," + scope.fG + Environment.NewLine;
                         Refresh();
                         tpSummary.Refresh();
                     }
@@ -694,7 +694,7 @@ namespace BeamControlScalingLaw
                 MessageBox.Show("Matrices saved as CSV files in " + resultsDirectory + ", which has been copied to the clipboard");
                 // WriteInputs is inside the try block. When a scan fails, the catch only shows the
                 // message, and the controls keep whatever values the scan last wrote.
-                WriteInputs(scope);
+                WriteInputs(savedInputs);
             }
             catch (Exception ex)
             {

@@ -3,7 +3,7 @@
  * test-button events. The report handler asks for a target file and opens Word through a helper
  * library. It then appends a title, a one-row info table, a snapshot of the whole form, four chart
  * images each under its own heading, and the results list as a table, and finally saves and quits
- * Word. The profile handler loads a custom turbulence profile from CSV into the shared object a
+ * Word. The profile handler loads a custom turbulence profile from CSV into the shared object scope
  * and then calls EngagementCalc.
  */
 using System;
@@ -145,20 +145,20 @@ namespace BeamControlScalingLaw
 		private void cbProfile_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			// Index 4 is the CSV option. The block runs only when that option is newly picked, not
-			// when the selection already matches a.profile.
-			if (a.profile != cbProfile.SelectedIndex && cbProfile.SelectedIndex == 4)
+			// when the selection already matches scope.profile.
+			if (scope.profile != cbProfile.SelectedIndex && cbProfile.SelectedIndex == 4)
 			{
 				if (MessageBox.Show("A CSV file with z,Cn2 on each line is required.", "CSV Cn2 File Info", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
 				{
 					// Resetting the selection raises this handler again. The nested call now sees
-					// the index equal to a.profile, skips this block and only recalculates.
-					cbProfile.SelectedIndex = a.profile;
+					// the index equal to scope.profile, skips this block and only recalculates.
+					cbProfile.SelectedIndex = scope.profile;
 					return;
 				}
 				openFileDialog1.Filter = "CSV|*.csv";
 				if (openFileDialog1.ShowDialog() != DialogResult.OK)
 				{
-					cbProfile.SelectedIndex = a.profile;
+					cbProfile.SelectedIndex = scope.profile;
 					return;
 				}
 				// Each CSV line gives one row, with column 0 as z and column 1 as Cn2. A file that
@@ -172,24 +172,24 @@ namespace BeamControlScalingLaw
 				catch (Exception ex)
 				{
 					MessageBox.Show(ex.Message);
-					cbProfile.SelectedIndex = a.profile;
+					cbProfile.SelectedIndex = scope.profile;
 					return;
 				}
-				// Files with fewer than five rows are rejected, and the selection reverts so a
+				// Files with fewer than five rows are rejected, and the selection reverts so scope
 				// keeps its previous profile.
 				if (cn2.GetLength(0) < 5)
 				{
 					MessageBox.Show("Requires more points (at least 5).");
-					cbProfile.SelectedIndex = a.profile;
+					cbProfile.SelectedIndex = scope.profile;
 					return;
 				}
 				// ResetCustomCn2 runs first. The rows are then appended in file order to two
 				// parallel lists, so index ii in customzCn2 pairs with index ii in customCn2.
-				a.ResetCustomCn2();
+				scope.ResetCustomCn2();
 				for (int ii = 0; ii < cn2.GetLength(0); ii++)
 				{
-					a.customzCn2.Add(cn2[ii, 0]);
-					a.customCn2.Add(cn2[ii, 1]);
+					scope.customzCn2.Add(cn2[ii, 0]);
+					scope.customCn2.Add(cn2[ii, 1]);
 				}
 			}
 			// Reached for every selection, including the built-in profiles and the custom one
@@ -200,7 +200,7 @@ namespace BeamControlScalingLaw
 		{
 			// The decimal value is truncated to int. Only the field is set here; no recalculation
 			// is triggered.
-			a.steps = (int)nudIntegrationSteps.Value;
+			scope.steps = (int)nudIntegrationSteps.Value;
 		}
 		private void comboBoxStrehlCalculationType_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
@@ -215,7 +215,7 @@ namespace BeamControlScalingLaw
 		private void btnTestCSVParameters_Click(object sender, System.EventArgs e)
 		{
 			// Shows only the first string returned by StringParametersCSV.
-			MessageBox.Show(a.StringParametersCSV()[0]);
+			MessageBox.Show(scope.StringParametersCSV()[0]);
 		}
 
 		protected override void Dispose( bool disposing )

@@ -32,7 +32,7 @@ namespace BeamControlScalingLaw
 {
     public partial class Form1 : Form
     {
-        SCOPE a = new SCOPE();
+        SCOPE scope = new SCOPE();
 
         /// <summary>
         /// One ScanParams for each swept quantity. The names pair them with the log10 Cn2, range
@@ -752,7 +752,7 @@ namespace BeamControlScalingLaw
             cwbMap.Refresh();
 
             // initialize the scope class integration
-            a.steps = (int)nudIntegrationSteps.Value;
+            scope.steps = (int)nudIntegrationSteps.Value;
 
             // initial condition on array
             cbAstronomicalTarget_CheckedChanged(null,null);
