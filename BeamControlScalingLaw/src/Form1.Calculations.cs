@@ -470,7 +470,7 @@ namespace BeamControlScalingLaw
                 // When the wavefront-sensor option is on, the spot count is the number of
                 // actuator-spaced cells in the circular aperture, rounded; for example D/spacing =
                 // 10 gives π/4·100 ≈ 79.
-                pixPerSpot = (double)Math.Round((double)(Math.PI / 4.0 * Math.Pow((double)nudDap.Value / (double)nudActSpacing.Value, 2)));
+                pixPerSpot = Math.Round(Math.PI / 4.0 * Math.Pow((double)nudDap.Value / (double)nudActSpacing.Value, 2));
             }
 
             //energyPerPulse computation
@@ -525,8 +525,8 @@ namespace BeamControlScalingLaw
         {
             // double.Parse throws on text it cannot read, and nothing here catches it, so both
             // boxes must hold valid numbers before the button is pressed.
-            double Lon = (double)double.Parse(tbLongitude.Text);
-            double Lat = (double)double.Parse(tbLatitude.Text);
+            double Lon = double.Parse(tbLongitude.Text);
+            double Lat = double.Parse(tbLatitude.Text);
             int valid = 0;
             // The altitude is returned and written to the box with a "meters" suffix appended.
             double d = getAltitude(Lat, Lon, ref valid);

@@ -8,15 +8,11 @@
  */
 using System;
 using System.Windows.Forms;
-
 using ZedGraph;
 using SCOPE_namespace;
 using System.Drawing;
 using System.Xml;
-
 using System.Collections.Generic;
-
-
 
 namespace BeamControlScalingLaw
 {
@@ -81,7 +77,7 @@ namespace BeamControlScalingLaw
                                     }
                                     if (control is TextBox)
                                     {
-                                        ((TextBox)control).Text = Convert.ToString(reader.Value);
+                                        ((TextBox)control).Text = reader.Value;
                                     }
                                     // A saved table is one string of lines, each holding
                                     // comma-separated cell texts. Row r of the text fills existing
@@ -453,7 +449,7 @@ namespace BeamControlScalingLaw
 
             for (double freq = 0.1; freq < 10; freq += 0.1)
             {
-                double freq_2 = freq * (double)scope.fT3dB;
+                double freq_2 = freq * scope.fT3dB;
 
                 double sigma2Tfreq = Math.Pow(scope.fT / freq_2, 2) + Math.Pow(scope.platformJitterRMS * scope.Dap / scope.wavelength, 2);
 

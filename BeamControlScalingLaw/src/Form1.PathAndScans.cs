@@ -29,8 +29,8 @@ namespace BeamControlScalingLaw
         /// </summary>
         private void btnPlotPath_Click(object sender, EventArgs e)
         {
-            string bp = tbPlatformCoordinates.Text.ToString();
-            string bt = tbTargetCoordinates.Text.ToString();
+            string bp = tbPlatformCoordinates.Text;
+            string bt = tbTargetCoordinates.Text;
             // Each coordinate box is read as "lat,lon" in decimal degrees with a decimal point,
             // for example "34.5,-117.2". Empty pieces are dropped, so a trailing comma is
             // harmless. Text that fails to parse is reported by the catch below.
@@ -129,8 +129,8 @@ namespace BeamControlScalingLaw
                     elevationData.Add(elevation);
                     // The first curve is terrain height relative to the platform's ground height,
                     // so its first point is always 0.
-                    pointPairList.Add((1.0 * n / (numpts - 1)) * Range, (double)(elevation - elevationData[0]));
-                    pointPairList2.Add((1.0 * n / (numpts - 1)) * Range, (double)(elevation));
+                    pointPairList.Add((1.0 * n / (numpts - 1)) * Range, elevation - elevationData[0]);
+                    pointPairList2.Add((1.0 * n / (numpts - 1)) * Range, elevation);
                     if ((pointPairList[n].Y) > maxAltitude)
                     {
                         maxAltitude = pointPairList[n].Y;
@@ -167,7 +167,7 @@ namespace BeamControlScalingLaw
                     // at the platform and 300 m at the target over 10,000 m, so m = 0.02. At 5,000
                     // m the line sits at 200 m, and ground at 250 m plots as +50. The end points
                     // are always 0.
-                    beamPts.Add((double)((1.0 * n / (numpts - 1)) * Range), (double)(elevationData[n] - y));
+                    beamPts.Add((1.0 * n / (numpts - 1)) * Range, elevationData[n] - y);
                     if ((beamPts[n].Y) > maxAltitude)
                     {
                         maxAltitude = beamPts[n].Y;
@@ -491,7 +491,7 @@ namespace BeamControlScalingLaw
             double[,] srCompMat = new double[ScanLog10Cn2.Pts, ScanvWind.Pts];
             double[,] srTCompMat = new double[ScanLog10Cn2.Pts, ScanvWind.Pts];
             //force orthogonal to wind
-            nudWindDirection.Value = (decimal)(0.0);
+            nudWindDirection.Value = 0;
             cbProfile.SelectedIndex = 3; // custom
             List<Double> log10Cn2Vec = new List<double>();
             List<Double> vWindVec = new List<double>();
@@ -638,7 +638,7 @@ namespace BeamControlScalingLaw
                 double[,] srCompMat = new double[ScanLog10Cn2.Pts, ScanRange.Pts];
                 double[,] srTCompMat = new double[ScanLog10Cn2.Pts, ScanRange.Pts];
                 //force orthogonal to wind
-                nudWindDirection.Value = (decimal)(0.0);
+                nudWindDirection.Value = 0;
                 cbProfile.SelectedIndex = 3; // custom
                 List<Double> log10Cn2Vec = new List<double>();
                 List<Double> rangeVec = new List<double>();

@@ -11,23 +11,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZedGraph;
 using Microsoft.Office.Interop.Word;
-
-
 using SCOPE_namespace;
 
-
-
-
-
-
-
-
-
-
 namespace BeamControlScalingLaw
-
-
-
 {
 	public partial class Form1 : System.Windows.Forms.Form
 	{

@@ -18,14 +18,9 @@ using ZedGraph;
 using CommonTypes;
 using System.IO;
 using System.Globalization;
-
 using System.Net;
-
 using System.Xml;
-
-
 using Microsoft.Win32;
-
 using SCOPE_namespace;
 
 namespace BeamControlScalingLaw
@@ -387,7 +382,7 @@ namespace BeamControlScalingLaw
                 // matched to a process.
                 found = Path.GetFileName(Environment.GetCommandLineArgs()[0]);
 
-                key2.SetValue(found, (int)11001, RegistryValueKind.DWord);
+                key2.SetValue(found, 11001, RegistryValueKind.DWord);
                 key2.Close();
 
                 // IE
@@ -401,7 +396,7 @@ namespace BeamControlScalingLaw
 
                 found = Path.GetFileName(Environment.GetCommandLineArgs()[0]);
 
-                key3.SetValue(found, (int)11001, RegistryValueKind.DWord);
+                key3.SetValue(found, 11001, RegistryValueKind.DWord);
                 key3.Close();
             }
             catch (Exception ex)
@@ -801,8 +796,6 @@ namespace BeamControlScalingLaw
             // are only whitespace inside root.
             objXmlWriter.WriteString(Environment.NewLine);
 
-            int controlcount = Controls.Count;
-
             // Each collected control is tested against the saved types in turn. Any other type,
             // such as combo boxes, labels and buttons, writes nothing, so the profile and
             // Strehl-calculation selections are not stored in the file.
@@ -864,7 +857,7 @@ namespace BeamControlScalingLaw
                     System.Windows.Forms.RadioButton rc = (System.Windows.Forms.RadioButton)ctrls[i];
                     objXmlWriter.WriteStartElement(rc.Name, "");
                     // Check states are written as the bool strings True or False.
-                    objXmlWriter.WriteString(((bool)rc.Checked).ToString());
+                    objXmlWriter.WriteString(rc.Checked.ToString());
                     objXmlWriter.WriteEndElement();
                     objXmlWriter.WriteString(Environment.NewLine);
                 }
@@ -872,7 +865,7 @@ namespace BeamControlScalingLaw
                 {
                     System.Windows.Forms.CheckBox cbc = (System.Windows.Forms.CheckBox)ctrls[i];
                     objXmlWriter.WriteStartElement(cbc.Name, "");
-                    objXmlWriter.WriteString(((bool)cbc.Checked).ToString());
+                    objXmlWriter.WriteString(cbc.Checked.ToString());
                     objXmlWriter.WriteEndElement();
                     objXmlWriter.WriteString(Environment.NewLine);
                 }
