@@ -580,8 +580,8 @@ namespace BeamControlScalingLaw
 
                     // haversine formula to get range between two centers
                     Cursor.Current = Cursors.WaitCursor;
-                    double lat1_R = lat2 * Math.PI / 180;
-                    double lat2_R = lat1 * Math.PI / 180;
+                    double lat1_R = lat1 * Math.PI / 180;
+                    double lat2_R = lat2 * Math.PI / 180;
 
                     double dlat = (lat1 - lat2) * Math.PI / 180;
                     double dlon = (lon1 - lon2) * Math.PI / 180;
