@@ -1,6 +1,6 @@
 // Stand-in for Microsoft Word and its interop types (Microsoft.Office.Interop.Word), which neither
 // this machine nor any package registry here has. It holds only the members that
-// PELBEDOR.Common.Utility.MicrosoftWord and the report in Form1.5.cs call. A document keeps, in
+// PELBEDOR.Common.Utility.MicrosoftWord and the report in Form1.Report.cs call. A document keeps, in
 // order, its paragraphs, tables and pictures; SaveAs writes them to the file as plain text.
 using System.Collections;
 using System.Collections.Generic;
